@@ -104,7 +104,7 @@ namespace ExpensesBook.Forms
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusBalance;
 		private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
 		private System.Windows.Forms.ImageList imageList1;
-		private ResourceManager commonResources = new ResourceManager(StringDecoder.Decode(""), typeof(CommonData).Assembly);
+		private ResourceManager commonResources = new ResourceManager(StringDecoder.Decode("\u005c\u0140\u0247\u0354\u043b\u0546\u0676\u0761\u087e\u0965\u0a7d\u0b6d\u0c68\u0d7f\u0e25\u0f49\u1066\u1165\u126a\u1369\u146b\u1540\u1662\u1776\u1860"), typeof(CommonData).Assembly);
 		
 		public MainForm(Settings settings)
 		{
@@ -115,30 +115,30 @@ namespace ExpensesBook.Forms
 		
 		private void init()
 		{
-			FileInfo dataBaseFile = new FileInfo(settings.GetString(StringDecoder.Decode("")));
+			FileInfo dataBaseFile = new FileInfo(settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			if (!dataBaseFile.Exists)
 			{
-				MessageBox.Show(commonResources.GetString(StringDecoder.Decode("")), commonResources.GetString(StringDecoder.Decode("")), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(commonResources.GetString(StringDecoder.Decode("C\u015e\u024b\u0354\u0448\u054d\u0646\u0748\u0852\u0943\u0a4b\u0b56\u0c4c\u0d45")), commonResources.GetString(StringDecoder.Decode("@\u0156\u0251\u034d\u0453")), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			this.Text = StringDecoder.Decode("") + dataBaseFile.Name + StringDecoder.Decode("");
+			this.Text = StringDecoder.Decode("\u040b\u052d\u0637\u073d=\u052c\u024b\u033a\u0c48\u0d4d\u0e39\u0f32\u083b\u0936\u0e23\u0f2f\u1021") + dataBaseFile.Name + StringDecoder.Decode("");
 			
 			dataGridViewAccounts.AbstractDataView = new expbDataGridView();
 			dataAccounts = new DataExpb();
 			dataAccounts.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataAccounts.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataAccounts.Open(StringDecoder.Decode("\u007f\u0149\u0264\u0365\u046a\u0571\u066d\u0776\u0872"), StringDecoder.Decode("I\u0164\u0265\u036a\u0471\u056d\u0676\u0772"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkAccounts = new linkData(dataGridViewAccounts, dataAccounts);
 			linkAccounts.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkAccounts.InitLink();
 			toolStripBaseComboBox.ComboBox.DataSource = dataAccounts.DataViewExpDB;
-			toolStripBaseComboBox.ComboBox.DisplayMember = StringDecoder.Decode("");
-			toolStripBaseComboBox.ComboBox.ValueMember = StringDecoder.Decode("");
-			toolStripBaseComboBox.ComboBox.SelectedValue = setings.GetInt64(StringDecoder.Decode(""));
+			toolStripBaseComboBox.ComboBox.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
+			toolStripBaseComboBox.ComboBox.ValueMember = StringDecoder.Decode("K\u0145");
+			toolStripBaseComboBox.ComboBox.SelectedValue = setings.GetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"));
 			
 			treeViewCategory.AbstractDataView = new expbDataTreeView();
 			dataCategory = new DataExpb();
 			dataCategory.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataCategory.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataCategory.Open(StringDecoder.Decode("}\u0149\u0268\u037c\u0462\u0561\u066a\u0776\u086a\u0967\u0a72"), StringDecoder.Decode("I\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			dataCategory.OnDataUpdated += new DataExpb.DataUpdated(DataCategoryUpdated);
 			linkCategory = new linkData(treeViewCategory, dataCategory);
 			linkCategory.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
@@ -148,7 +148,7 @@ namespace ExpensesBook.Forms
 			dataProject = new DataExpb();
 			dataProject.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataProject.OnDataUpdated += new DataExpb.DataUpdated(DataProjectUpdated);
-			dataProject.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataProject.Open(StringDecoder.Decode("\u007f\u0158\u0275\u0369\u046f\u0561\u0660\u0776\u0872"), StringDecoder.Decode("X\u0175\u0269\u036f\u0461\u0560\u0676\u0772"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkProject = new linkData(treeViewProject, dataProject);
 			linkProject.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkProject.InitLink();
@@ -157,7 +157,7 @@ namespace ExpensesBook.Forms
 			dataCurrency = new DataExpb();
 			dataCurrency.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataCurrency.OnDataUpdated += new DataExpb.DataUpdated(DataCurrencyUpdated);
-			dataCurrency.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataCurrency.Open(StringDecoder.Decode("}\u0149\u027c\u037a\u0475\u0563\u066b\u0767\u086a\u0967\u0a72"), StringDecoder.Decode("I\u017c\u027a\u0375\u0463\u056b\u0667\u076a\u0867\u0972"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkCurrency = new linkData(dataGridViewCurrency, dataCurrency);
 			linkCurrency.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkCurrency.InitLink();
@@ -169,10 +169,10 @@ namespace ExpensesBook.Forms
 			dataTransactions = new DataExpb();
 			dataTransactions.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataTransactions.OnDataUpdated += new DataExpb.DataUpdated(DataTransactionsUpdated);
-			dataTransactions.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataTransactions.Open(StringDecoder.Decode("{\u0158\u0279\u036b\u0467\u057b\u0666\u0765\u0871\u096d\u0a6c\u0b6c\u0c72"), StringDecoder.Decode("X\u0179\u026b\u0367\u047b\u0566\u0665\u0771\u086d\u096c\u0a6c\u0b72"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			if (toolStripBaseComboBox.ComboBox.SelectedValue != null)
 			{
-				dataTransactions.StartFilter = StringDecoder.Decode("") + toolStripBaseComboBox.ComboBox.SelectedValue.ToString();
+				dataTransactions.StartFilter = StringDecoder.Decode("K\u016a\u026b\u0368\u0473\u056b\u0670\u0723\u083f\u0921") + toolStripBaseComboBox.ComboBox.SelectedValue.ToString();
 			}
 			linkTransactions = new linkData(dataGridViewLastTransaction, dataTransactions);
 			linkTransactions.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
@@ -183,35 +183,35 @@ namespace ExpensesBook.Forms
 			linkColumn.Width = 25;
 			linkColumn.DisplayIndex = 3;
 			linkColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			linkColumn.Name = StringDecoder.Decode("");
+			linkColumn.Name = StringDecoder.Decode("H\u016a\u026c\u036a");
 			linkColumn.HeaderText = StringDecoder.Decode("");
-			linkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode(""));
+			linkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode("C\u014a\u024f\u035f\u044f\u0543\u0655\u0759\u085a\u094e\u0a45\u0b40\u0c5b\u0d57\u0e4b\u0f51"));
 			((expbDataGridView)dataGridViewLastTransaction.AbstractDataView).AddColumn(linkColumn);
 			DataGridView transactionsGrid = (DataGridView)dataGridViewLastTransaction.AbstractDataView.DisplayDataControl;
 			transactionsGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			transactionsGrid.CellClick += new DataGridViewCellEventHandler(TransactionsCellClick);
 			transactionsGrid.CellPainting += new DataGridViewCellPaintingEventHandler(TransactionsCellPainting);
-			transactionsGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
-			transactionsGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionNameFont;
-			transactionsGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Visible = false;
-			transactionsGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Width = 100;
-			transactionsGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			transactionsGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			transactionsGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Width = 50;
-			transactionsGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			transactionsGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			transactionsGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionValueFont;
-			transactionsGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.Font = Params.TransactionNameFont;
+			transactionsGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			transactionsGrid.Columns[StringDecoder.Decode("K\u0145")].Visible = false;
+			transactionsGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			transactionsGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].Width = 100;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u016a\u027e\u036c\u046f\u0568\u0674\u077c\u084a\u0962\u0a6f\u0b64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u016a\u027e\u036c\u046f\u0568\u0674\u077c\u084a\u0962\u0a6f\u0b64")].Width = 150;
+			transactionsGrid.Columns[StringDecoder.Decode("[\u0178\u0266\u0362\u0462\u0565\u0671\u074a\u0862\u096f\u0a64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			transactionsGrid.Columns[StringDecoder.Decode("[\u0178\u0266\u0362\u0462\u0565\u0671\u074a\u0862\u096f\u0a64")].Width = 150;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u017e\u0278\u037b\u046d\u0569\u0665\u077c\u084a\u0962\u0a6f\u0b64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u017e\u0278\u037b\u046d\u0569\u0665\u077c\u084a\u0962\u0a6f\u0b64")].Width = 50;
+			transactionsGrid.Columns[StringDecoder.Decode("J\u0169\u026a\u0367\u0472\u0568\u0671\u074a\u0862\u096f\u0a64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			transactionsGrid.Columns[StringDecoder.Decode("J\u0169\u026a\u0367\u0472\u0568\u0671\u074a\u0862\u096f\u0a64")].Width = 150;
+			transactionsGrid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.Font = Params.TransactionValueFont;
+			transactionsGrid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
 			
 			treeViewGroup.AbstractDataView = new expbDataTreeView();
 			dataGroup = new DataExpb();
 			dataGroup.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataGroup.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataGroup.Open(StringDecoder.Decode("~\u0155\u0263\u0375\u046b\u0571\u0676\u0772"), StringDecoder.Decode("^\u016e\u027a\u0366\u047a\u0573\u0641\u0777\u086b\u0976\u0a72\u0b72"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkGroup = new linkData(treeViewGroup, dataGroup);
 			linkGroup.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkGroup.InitLink();
@@ -230,30 +230,30 @@ namespace ExpensesBook.Forms
 			reportLinkColumn.Width = 25;
 			reportLinkColumn.DisplayIndex = 3;
 			reportLinkColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportLinkColumn.Name = StringDecoder.Decode("");
+			reportLinkColumn.Name = StringDecoder.Decode("H\u016a\u026c\u036a");
 			reportLinkColumn.HeaderText = StringDecoder.Decode("");
-			reportLinkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode(""));
+			reportLinkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode("C\u014a\u024f\u035f\u044f\u0543\u0655\u0759\u085a\u094e\u0a45\u0b40\u0c5b\u0d57\u0e4b\u0f51"));
 			((expbDataGridView)dataGridViewReport.AbstractDataView).AddColumn(reportLinkColumn);
 			DataGridView reportGrid = (DataGridView)dataGridViewReport.AbstractDataView.DisplayDataControl;
 			reportGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			reportGrid.CellClick += new DataGridViewCellEventHandler(TransactionsCellClick);
 			reportGrid.CellPainting += new DataGridViewCellPaintingEventHandler(TransactionsCellPainting);
-			reportGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
-			reportGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionNameFont;
-			reportGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
-			reportGrid.Columns[StringDecoder.Decode("")].Visible = false;
-			reportGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportGrid.Columns[StringDecoder.Decode("")].Width = 100;
-			reportGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			reportGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			reportGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportGrid.Columns[StringDecoder.Decode("")].Width = 50;
-			reportGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			reportGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			reportGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionValueFont;
-			reportGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
+			reportGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			reportGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.Font = Params.TransactionNameFont;
+			reportGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			reportGrid.Columns[StringDecoder.Decode("K\u0145")].Visible = false;
+			reportGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			reportGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].Width = 100;
+			reportGrid.Columns[StringDecoder.Decode("O\u016a\u027e\u036c\u046f\u0568\u0674\u077c\u084a\u0962\u0a6f\u0b64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			reportGrid.Columns[StringDecoder.Decode("O\u016a\u027e\u036c\u046f\u0568\u0674\u077c\u084a\u0962\u0a6f\u0b64")].Width = 150;
+			reportGrid.Columns[StringDecoder.Decode("[\u0178\u0266\u0362\u0462\u0565\u0671\u074a\u0862\u096f\u0a64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			reportGrid.Columns[StringDecoder.Decode("[\u0178\u0266\u0362\u0462\u0565\u0671\u074a\u0862\u096f\u0a64")].Width = 150;
+			reportGrid.Columns[StringDecoder.Decode("O\u017e\u0278\u037b\u046d\u0569\u0665\u077c\u084a\u0962\u0a6f\u0b64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			reportGrid.Columns[StringDecoder.Decode("O\u017e\u0278\u037b\u046d\u0569\u0665\u077c\u084a\u0962\u0a6f\u0b64")].Width = 50;
+			reportGrid.Columns[StringDecoder.Decode("J\u0169\u026a\u0367\u0472\u0568\u0671\u074a\u0862\u096f\u0a64")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			reportGrid.Columns[StringDecoder.Decode("J\u0169\u026a\u0367\u0472\u0568\u0671\u074a\u0862\u096f\u0a64")].Width = 150;
+			reportGrid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.Font = Params.TransactionValueFont;
+			reportGrid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
 			dataGridViewReport.SetAddEnable(false);
 			dataGridViewReport.SetDeleteEnable(false);
 			dataGridViewReport.SetEditEnable(false);
@@ -262,18 +262,18 @@ namespace ExpensesBook.Forms
 			dataGridViewReport.SetSelectButton(false);
 			dataGridViewReport.SetShowFilter(true);
 			dataGridViewReport.SetShowToolbar(true);
-			dataGridViewReport.ColInfoByName(StringDecoder.Decode("")).isSelectable = true;
-			dataGridViewReport.ColInfoByName(StringDecoder.Decode("")).Visible = true;
+			dataGridViewReport.ColInfoByName(StringDecoder.Decode("K\u0166\u0272\u0360\u0463\u056c\u0670\u0778")).isSelectable = true;
+			dataGridViewReport.ColInfoByName(StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675")).Visible = true;
 			dataGridViewReport.Init();
 			dataGridViewReport.OnCurrentRowChanged += new expbAbstractDataView.CurrentRowChanged(ReportCurrentRowChanged);
 			
 			dataGridViewReport1.Visible = false;
 			
 			RowSelectorAdapter projectSelector = new RowSelectorAdapter();
-			projectSelector.Bind(dataProject, StringDecoder.Decode(""));
+			projectSelector.Bind(dataProject, StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675"));
 			selectors.Add(projectSelector);
 			RowSelectorAdapter categorySelector = new RowSelectorAdapter();
-			categorySelector.Bind(dataCategory, StringDecoder.Decode(""));
+			categorySelector.Bind(dataCategory, StringDecoder.Decode("K\u0166\u0272\u0360\u0463\u056c\u0670\u0778"));
 			selectors.Add(categorySelector);
 			dataGridViewLastTransaction.Selectors = selectors;
 			dataGridViewReport.Selectors = selectors;
@@ -302,7 +302,7 @@ namespace ExpensesBook.Forms
 			int width = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Width - 1;
 			int height = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Height - 1;
 			e.Graphics.FillRectangle(brush, e.CellBounds.Left, e.CellBounds.Top, width, height);
-			e.Graphics.DrawImage(imageList1.Images[StringDecoder.Decode("")], e.CellBounds.Left + 3, e.CellBounds.Top + 3);
+			e.Graphics.DrawImage(imageList1.Images[StringDecoder.Decode("h\u016a\u026c\u036a")], e.CellBounds.Left + 3, e.CellBounds.Top + 3);
 			e.Handled = true;
 		}
 		
@@ -311,17 +311,17 @@ namespace ExpensesBook.Forms
 			treeViewAccounts.AbstractDataView = new expbDataGridView();
 			dataBalance = new DataExpb();
 			dataBalance.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataBalance.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataBalance.Open(StringDecoder.Decode("~\u0145\u0267\u0369\u0465\u056d\u0661\u0764"), StringDecoder.Decode("~\u0145\u0267\u0369\u0465\u056d\u0661\u0764"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkBalance = new linkData(treeViewAccounts, dataBalance);
 			linkBalance.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkBalance.InitLink();
 			DataGridView balanceGrid = (DataGridView)treeViewAccounts.AbstractDataView.DisplayDataControl;
-			balanceGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			balanceGrid.Columns[StringDecoder.Decode("")].Width = 50;
-			balanceGrid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-			balanceGrid.Columns[StringDecoder.Decode("")].Width = 150;
-			balanceGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionValueFont;
-			balanceGrid.Columns[StringDecoder.Decode("")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
+			balanceGrid.Columns[StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			balanceGrid.Columns[StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778")].Width = 50;
+			balanceGrid.Columns[StringDecoder.Decode("J\u0162\u026f\u0364")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+			balanceGrid.Columns[StringDecoder.Decode("J\u0162\u026f\u0364")].Width = 150;
+			balanceGrid.Columns[StringDecoder.Decode("E\u0167\u0269\u0365\u046d\u0561\u0664")].DefaultCellStyle.Font = Params.TransactionValueFont;
+			balanceGrid.Columns[StringDecoder.Decode("E\u0167\u0269\u0365\u046d\u0561\u0664")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
 			balanceGrid.CellPainting += new DataGridViewCellPaintingEventHandler(BalanceCellPainting);
 		}
 		
@@ -331,37 +331,37 @@ namespace ExpensesBook.Forms
 			{
 				return;
 			}
-			if (row[StringDecoder.Decode("")].ToString() == StringDecoder.Decode(""))
+			if (row[StringDecoder.Decode("T\u0171\u0266\u0370\u0478")].ToString() == StringDecoder.Decode(""))
 			{
 				dataGridViewReport0.Visible = false;
 				return;
 			}
-			string query = row[StringDecoder.Decode("")].ToString();
+			string query = row[StringDecoder.Decode("T\u0171\u0266\u0370\u0478")].ToString();
 			if (dataGridViewReport.FilterSQLite != StringDecoder.Decode(""))
 			{
-				query = query.Replace(StringDecoder.Decode(""), StringDecoder.Decode("") + dataGridViewReport.FilterSQLite.Replace(StringDecoder.Decode(""), StringDecoder.Decode("")));
+				query = query.Replace(StringDecoder.Decode("%\u0123\u024e\u034e\u044a\u0551\u0641\u0751\u0828\u092e"), StringDecoder.Decode("'\u0151\u024d\u0341\u0451\u0547\u0621") + dataGridViewReport.FilterSQLite.Replace(StringDecoder.Decode("+"), StringDecoder.Decode("$")));
 			}
 			else
 			{
-				query = query.Replace(StringDecoder.Decode(""), StringDecoder.Decode(""));
+				query = query.Replace(StringDecoder.Decode("%\u0123\u024e\u034e\u044a\u0551\u0641\u0751\u0828\u092e"), StringDecoder.Decode(""));
 			}
 			dataGridViewReport0.Visible = true;
 			dataGridViewReport0.AbstractDataView = new expbDataGridView();
 			DataExpbReportQuery reportQuery = new DataExpbReportQuery();
 			reportQuery.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			reportQuery.Open(query, settings.GetString(StringDecoder.Decode("")));
+			reportQuery.Open(query, settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkData reportLink = new linkData(dataGridViewReport0, reportQuery);
 			reportLink.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			reportLink.InitLink();
 			try
 			{
 				DataGridView grid = (DataGridView)dataGridViewReport0.AbstractDataView.DisplayDataControl;
-				grid.Columns[StringDecoder.Decode("")].DefaultCellStyle.Font = Params.TransactionValueFont;
-				grid.Columns[StringDecoder.Decode("")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
-				grid.Columns[StringDecoder.Decode("")].Width = 150;
-				grid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-				grid.Columns[StringDecoder.Decode("")].Width = 50;
-				grid.Columns[StringDecoder.Decode("")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+				grid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.Font = Params.TransactionValueFont;
+				grid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].DefaultCellStyle.ForeColor = Params.ExpendValueColor;
+				grid.Columns[StringDecoder.Decode("J\u0162\u026f\u0364")].Width = 150;
+				grid.Columns[StringDecoder.Decode("J\u0162\u026f\u0364")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+				grid.Columns[StringDecoder.Decode("F\u016b\u0276\u036c\u0475")].Width = 50;
+				grid.Columns[StringDecoder.Decode("F\u016b\u0276\u036c\u0475")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 				grid.CellPainting += new DataGridViewCellPaintingEventHandler(ReportCellPainting);
 				grid.Columns[0].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
 				grid.Columns[0].DefaultCellStyle.Font = Params.TransactionNameFont;
@@ -369,9 +369,9 @@ namespace ExpensesBook.Forms
 				linkColumn.Width = 25;
 				linkColumn.DisplayIndex = 1;
 				linkColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-				linkColumn.Name = StringDecoder.Decode("");
+				linkColumn.Name = StringDecoder.Decode("H\u016a\u026c\u036a");
 				linkColumn.HeaderText = StringDecoder.Decode("");
-				linkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode(""));
+				linkColumn.ToolTipText = commonResources.GetString(StringDecoder.Decode("C\u014a\u024f\u035f\u044f\u0543\u0655\u0759\u085a\u094e\u0a45\u0b40\u0c5b\u0d57\u0e4b\u0f51"));
 				((expbDataGridView)dataGridViewReport0.AbstractDataView).AddColumn(linkColumn);
 				grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 				grid.CellClick += new DataGridViewCellEventHandler(ReportCellClick);
@@ -382,14 +382,14 @@ namespace ExpensesBook.Forms
 			}
 			dataGridViewReport1.Visible = true;
 			GraphSettings graphSettings = new GraphSettings();
-			graphSettings.columnsName = row[StringDecoder.Decode("")].ToString().Split(StringDecoder.Decode("").ToCharArray());
-			graphSettings.XColumnName = row[StringDecoder.Decode("")].ToString();
-			graphSettings.YColumnName = row[StringDecoder.Decode("")].ToString();
-			graphSettings.SeriesPrefix = row[StringDecoder.Decode("")].ToString();
-			graphSettings.IsValueShownAsLabel = (bool)row[StringDecoder.Decode("")];
+			graphSettings.columnsName = row[StringDecoder.Decode("D\u0169\u0269\u0371\u046e\u056c\u0672")].ToString().Split(StringDecoder.Decode("-").ToCharArray());
+			graphSettings.XColumnName = row[StringDecoder.Decode("_\u0145\u026a\u0368\u0476\u056f\u066f")].ToString();
+			graphSettings.YColumnName = row[StringDecoder.Decode("^\u0145\u026a\u0368\u0476\u056f\u066f")].ToString();
+			graphSettings.SeriesPrefix = row[StringDecoder.Decode("_\u016e\u0278\u0360\u046d\u0574\u0656\u0777\u0861\u0965\u0a6b\u0b79")].ToString();
+			graphSettings.IsValueShownAsLabel = (bool)row[StringDecoder.Decode("Y\u0161\u0267\u0370\u044a\u0564\u0666\u0766\u086e\u0972")];
 			try
 			{
-				graphSettings.chartType = (int)row[StringDecoder.Decode("")];
+				graphSettings.chartType = (int)row[StringDecoder.Decode("J\u0160\u0266\u0374\u0471\u0550\u067a\u0772\u0864")];
 			}
 			catch
 			{
@@ -405,26 +405,26 @@ namespace ExpensesBook.Forms
 			ExpbTransactionRowEditor editor = new ExpbTransactionRowEditor();
 			dataEditorCategory = new DataExpb();
 			dataEditorCategory.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataEditorCategory.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataEditorCategory.Open(StringDecoder.Decode("}\u0149\u0268\u037c\u0462\u0561\u066a\u0776\u086a\u0967\u0a72"), StringDecoder.Decode("I\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			editor.expbDataViewControlCategory.AbstractDataView = new expbDataTreeView();
 			linkEditorCategory = new linkData(editor.expbDataViewControlCategory, dataEditorCategory);
 			linkEditorCategory.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkEditorCategory.InitLink();
 			dataEditorProject = new DataExpb();
 			dataEditorProject.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
-			dataEditorProject.Open(StringDecoder.Decode(""), StringDecoder.Decode(""), settings.GetString(StringDecoder.Decode("")));
+			dataEditorProject.Open(StringDecoder.Decode("\u007f\u0158\u0275\u0369\u046f\u0561\u0660\u0776\u0872"), StringDecoder.Decode("X\u0175\u0269\u036f\u0461\u0560\u0676\u0772"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			editor.expbDataViewControlProject.AbstractDataView = new expbDataTreeView();
 			linkEditorProject = new linkData(editor.expbDataViewControlProject, dataEditorProject);
 			linkEditorProject.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkEditorProject.InitLink();
 			editor.ComboBoxCurrency.DataSource = dataCurrency.DataViewExpDB.Table;
-			editor.ComboBoxCurrency.DisplayMember = StringDecoder.Decode("");
-			editor.ComboBoxCurrency.ValueMember = StringDecoder.Decode("");
-			editor.ComboBoxCurrency.SelectedValue = setings.GetInt64(StringDecoder.Decode(""));
+			editor.ComboBoxCurrency.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
+			editor.ComboBoxCurrency.ValueMember = StringDecoder.Decode("K\u0145");
+			editor.ComboBoxCurrency.SelectedValue = setings.GetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"));
 			editor.ComboBoxCurrency.SelectedValueChanged += new EventHandler(ComboBoxCurrencySelectedValueChanged);
 			editor.ComboBoxAccounts.DataSource = dataAccounts.DataViewExpDB.Table;
-			editor.ComboBoxAccounts.DisplayMember = StringDecoder.Decode("");
-			editor.ComboBoxAccounts.ValueMember = StringDecoder.Decode("");
+			editor.ComboBoxAccounts.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
+			editor.ComboBoxAccounts.ValueMember = StringDecoder.Decode("K\u0145");
 			ToolStripBaseComboBoxSelectedIndexChanged(this, new EventArgs());
 			return editor;
 		}
@@ -435,16 +435,16 @@ namespace ExpensesBook.Forms
 			{
 				return;
 			}
-			dataTransactions.StartFilter = StringDecoder.Decode("") + toolStripBaseComboBox.ComboBox.SelectedValue.ToString();
+			dataTransactions.StartFilter = StringDecoder.Decode("K\u016a\u026b\u0368\u0473\u056b\u0670\u0723\u083f\u0921") + toolStripBaseComboBox.ComboBox.SelectedValue.ToString();
 			((ExpbTransactionRowEditor)dataGridViewLastTransaction.AbstractRowEditor).ComboBoxAccounts.SelectedValue = toolStripBaseComboBox.ComboBox.SelectedValue;
-			setings.SetInt64(StringDecoder.Decode(""), (long)toolStripBaseComboBox.ComboBox.SelectedValue);
+			setings.SetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"), (long)toolStripBaseComboBox.ComboBox.SelectedValue);
 		}
 		
 		private void ReportCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			DataGridView grid = (DataGridView)sender;
-			int valueIndex = grid.Columns[StringDecoder.Decode("")].Index;
-			int linkIndex = grid.Columns[StringDecoder.Decode("")].Index;
+			int valueIndex = grid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].Index;
+			int linkIndex = grid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].Index;
 			if (e.ColumnIndex == valueIndex && e.RowIndex >= 0)
 			{
 				colorValueCell(sender, e);
@@ -462,24 +462,24 @@ namespace ExpensesBook.Forms
 		
 		private void MainFormLoad(object sender, EventArgs e)
 		{
-			setings = new Settings(settings.GetString(StringDecoder.Decode("")));
+			setings = new Settings(settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			init();
 		}
 		
 		private void TransactionsCellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			DataGridView grid = (DataGridView)sender;
-			int linkIndex = grid.Columns[StringDecoder.Decode("")].Index;
+			int linkIndex = grid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].Index;
 			if (e.ColumnIndex == linkIndex && e.RowIndex >= 0)
 			{
-				Search.SearchPrice(grid.Rows[e.RowIndex].Cells[StringDecoder.Decode("")].Value.ToString());
+				Search.SearchPrice(grid.Rows[e.RowIndex].Cells[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].Value.ToString());
 			}
 		}
 		
 		private void ReportCellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			DataGridView grid = (DataGridView)sender;
-			int linkIndex = grid.Columns[StringDecoder.Decode("")].Index;
+			int linkIndex = grid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].Index;
 			if (e.ColumnIndex == linkIndex && e.RowIndex >= 0)
 			{
 				Search.SearchPrice(grid.Rows[e.RowIndex].Cells[0].Value.ToString());
@@ -488,7 +488,7 @@ namespace ExpensesBook.Forms
 		
 		private void BalanceCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
-			int valueIndex = ((DataGridView)sender).Columns[StringDecoder.Decode("")].Index;
+			int valueIndex = ((DataGridView)sender).Columns[StringDecoder.Decode("E\u0167\u0269\u0365\u046d\u0561\u0664")].Index;
 			if (e.ColumnIndex == valueIndex && e.RowIndex >= 0)
 			{
 				colorValueCell(sender, e);
@@ -498,8 +498,8 @@ namespace ExpensesBook.Forms
 		private void TransactionsCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			DataGridView grid = (DataGridView)sender;
-			int linkIndex = grid.Columns[StringDecoder.Decode("")].Index;
-			int valueIndex = grid.Columns[StringDecoder.Decode("")].Index;
+			int linkIndex = grid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].Index;
+			int valueIndex = grid.Columns[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")].Index;
 			if (e.ColumnIndex == valueIndex && e.RowIndex >= 0)
 			{
 				colorValueCell(sender, e);
@@ -541,7 +541,7 @@ namespace ExpensesBook.Forms
 		
 		private void ComboBoxCurrencySelectedValueChanged(object sender, EventArgs e)
 		{
-			setings.SetInt64(StringDecoder.Decode(""), (long)((ComboBox)sender).SelectedValue);
+			setings.SetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"), (long)((ComboBox)sender).SelectedValue);
 		}
 		
 		private void DataErrorOccured(object sender, ExpbErrorEventArgs e)
@@ -591,7 +591,7 @@ namespace ExpensesBook.Forms
                 settings.SetString("dataBase", frm.SelectedBase);                
 				settings.SetBool("start", false);
 				settings.Save(); 
-				setings = new Settings(settings.GetString("configPath"));
+				setings = new Settings(settings.GetString("dataBase"));
 				init();
             }
         }
@@ -1091,8 +1091,8 @@ namespace ExpensesBook.Forms
 			// tabPageAccounts
 			// 
 			this.tabPageAccounts.Controls.Add(this.dataGridViewAccounts);
-			resources.ApplyResources(this.tabPageAccounts, StringDecoder.Decode(""));
-			this.tabPageAccounts.Name = StringDecoder.Decode("");
+			resources.ApplyResources(this.tabPageAccounts, StringDecoder.Decode("{\u016f\u026f\u035c\u046a\u056d\u066c\u0749\u0864\u0965\u0a6a\u0b71\u0c6d\u0d76\u0e72"));
+			this.tabPageAccounts.Name = StringDecoder.Decode("{\u016f\u026f\u035c\u046a\u056d\u066c\u0749\u0864\u0965\u0a6a\u0b71\u0c6d\u0d76\u0e72");
 			this.tabPageAccounts.UseVisualStyleBackColor = true;
 			// 
 			// dataGridViewAccounts
@@ -1108,16 +1108,16 @@ namespace ExpensesBook.Forms
 			this.dataGridViewAccounts.BackColor = System.Drawing.SystemColors.Control;
 			this.dataGridViewAccounts.DataSource = null;
 			this.dataGridViewAccounts.DataViewExpDB = null;
-			resources.ApplyResources(this.dataGridViewAccounts, StringDecoder.Decode(""));
-			this.dataGridViewAccounts.Name = StringDecoder.Decode("");
-			this.dataGridViewAccounts.Selectors = (System.Collections.ArrayList)resources.GetObject(StringDecoder.Decode(""));
+			resources.ApplyResources(this.dataGridViewAccounts, StringDecoder.Decode("p\u0172\u0266\u0370\u0457\u057d\u0667\u0769\u085a\u0962\u0a6f\u0b7e\u0c49\u0d64\u0e65\u0f6a\u1071\u116d\u1276\u1372"));
+			this.dataGridViewAccounts.Name = StringDecoder.Decode("p\u0172\u0266\u0370\u0457\u057d\u0667\u0769\u085a\u0962\u0a6f\u0b7e\u0c49\u0d64\u0e65\u0f6a\u1071\u116d\u1276\u1372");
+			this.dataGridViewAccounts.Selectors = (System.Collections.ArrayList)resources.GetObject(StringDecoder.Decode("z\u017c\u0268\u037a\u045d\u056b\u0671\u0773\u0840\u097c\u0a71\u0b64\u0c53\u0d72\u0e73\u0f60\u107b\u1163\u1278\u1378\u1424\u155a\u166d\u176b\u1863\u1966\u1a70\u1b6c\u1c70\u1d72"));
 			this.dataGridViewAccounts.Load += new System.EventHandler(this.DataGridViewAccountsLoad);
 			// 
 			// tabPageCategories
 			// 
 			this.tabPageCategories.Controls.Add(this.treeViewCategory);
-			resources.ApplyResources(this.tabPageCategories, StringDecoder.Decode(""));
-			this.tabPageCategories.Name = StringDecoder.Decode("");
+			resources.ApplyResources(this.tabPageCategories, StringDecoder.Decode("e\u0171\u026d\u035e\u046c\u056b\u066e\u0749\u0868\u097c\u0a62\u0b61\u0c6a\u0d76\u0e6a\u0f67\u1072"));
+			this.tabPageCategories.Name = StringDecoder.Decode("e\u0171\u026d\u035e\u046c\u056b\u066e\u0749\u0868\u097c\u0a62\u0b61\u0c6a\u0d76\u0e6a\u0f67\u1072");
 			this.tabPageCategories.UseVisualStyleBackColor = true;
 			// 
 			// treeViewCategory
@@ -1140,8 +1140,8 @@ namespace ExpensesBook.Forms
 			// tabPageProjects
 			// 
 			this.tabPageProjects.Controls.Add(this.treeViewProject);
-			resources.ApplyResources(this.tabPageProjects, StringDecoder.Decode(""));
-			this.tabPageProjects.Name = StringDecoder.Decode("");
+			resources.ApplyResources(this.tabPageProjects, StringDecoder.Decode("{\u016f\u026f\u035c\u046a\u056d\u066c\u0758\u0875\u0969\u0a6f\u0b61\u0c60\u0d76\u0e72"));
+			this.tabPageProjects.Name = StringDecoder.Decode("{\u016f\u026f\u035c\u046a\u056d\u066c\u0758\u0875\u0969\u0a6f\u0b61\u0c60\u0d76\u0e72");
 			this.tabPageProjects.UseVisualStyleBackColor = true;
 			// 
 			// treeViewProject

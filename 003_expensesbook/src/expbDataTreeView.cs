@@ -255,7 +255,7 @@ namespace expensesbook
             {
                 this.cCurrentID = (long)foundNode.Tag;
                 cCurrentNode = foundNode;
-                ExpandAndEnsureVisibleNode(foundNode);
+                FocusInTextView(foundNode);
                 foundNode.BackColor = Color.FromName(cResources.GetString(("LightGray")));
             }
         }

@@ -46,16 +46,16 @@ namespace expensesbook
 		private bool check()
 		{
 			double d = 0;
-			if (!double.TryParse(txtValue.Text, out d))
+			if (!double.TryParse(textBoxTotal.Text, out d))
 			{
 				MessageBox.Show(rm.GetString("cost_invalid"), rm.GetString("fixit"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				txtValue.Focus();
+				textBoxTotal.Focus();
 				return false;
 			}
-			if (txtComment.Text=="")
+			if (textBoxDescription.Text=="")
 			{
 				if (MessageBox.Show(rm.GetString("cost_check"), rm.GetString("checkit"), MessageBoxButtons.YesNo, MessageBoxIcon.Question)!=DialogResult.Yes)
-				{txtComment.Focus(); return false;}
+				{textBoxDescription.Focus(); return false;}
 			}
 
 			return true;
@@ -64,7 +64,7 @@ namespace expensesbook
 		private void txtCost_TextChanged(object sender, System.EventArgs e)
 		{
 			double d = 0;
-			if (double.TryParse(txtValue.Text, out d))
+			if (double.TryParse(textBoxTotal.Text, out d))
 			{
 				if (d > 0) lblError.Text = rm.GetString("");
 				else if (d < 0) lblError.Text = rm.GetString("costneg");
@@ -74,18 +74,18 @@ namespace expensesbook
 
 		private void btnSearchPrice_Click(object sender, System.EventArgs e)
 		{
-			Common.Search.SearchPrice(txtComment.Text);
+			Common.Search.SearchPrice(textBoxDescription.Text);
 		}
 
 		private void btnSearchPrice_MouseEnter(object sender, System.EventArgs e)
 		{
-			toolTip2.SetToolTip(this.btnSearchPrice, rm.GetString("SearchInternet")+txtComment.Text);
+			toolTip2.SetToolTip(this.btnSearchPrice, rm.GetString("SearchInternet")+textBoxDescription.Text);
 		}
 
 		private void btnSearchPrice_MouseLeave(object sender, System.EventArgs e)
 		{
 			toolTip2.RemoveAll();
-			toolTip2.SetToolTip(this.btnSearchPrice, rm.GetString("SearchInternet")+"\n\r\n\r'"+txtComment.Text+"'");
+			toolTip2.SetToolTip(this.btnSearchPrice, rm.GetString("SearchInternet")+"\n\r\n\r'"+textBoxDescription.Text+"'");
 		}
 
 		protected override void Dispose( bool disposing )
@@ -100,21 +100,21 @@ namespace expensesbook
 			base.Dispose( disposing );
 		}
 
-		internal System.Windows.Forms.TextBox txtComment;
-		internal System.Windows.Forms.DateTimePicker dtPicker;
+		internal System.Windows.Forms.TextBox textBoxDescription;
+		internal System.Windows.Forms.DateTimePicker dateTimePickerDate;
 
-		internal System.Windows.Forms.TextBox txtValue;
-		internal System.Windows.Forms.ComboBox comboCurrConv;
+		internal System.Windows.Forms.TextBox textBoxTotal;
+		internal System.Windows.Forms.ComboBox comboBoxCurrency;
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label3;
-		internal expbDataViewControl bDataControl2;
-		internal expbDataViewControl bDataControl1;
+		internal expbDataViewControl expbDataViewControlCategory;
+		internal expbDataViewControl expbDataViewControlProject;
 		private System.Windows.Forms.Label lblError;
 		private System.Windows.Forms.Button btnSearchPrice;
 		private System.Windows.Forms.ToolTip toolTip2;
-		internal System.Windows.Forms.ComboBox comboSource;
+		internal System.Windows.Forms.ComboBox comboBoxAccounts;
 		private System.Windows.Forms.Label label4;
 		private System.Windows.Forms.ContextMenuStrip cMenu;
 		private System.Windows.Forms.ToolStripMenuItem mView;
@@ -130,18 +130,18 @@ namespace expensesbook
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(frmTransactionRowEditor));
 			expbDataGridView _intoview = new expbDataGridView();
 			expbSimpleEditor _intoedit = new expbSimpleEditor();
-			this.txtComment = new System.Windows.Forms.TextBox();
-			this.dtPicker = new System.Windows.Forms.DateTimePicker();
-			this.bDataControl2 = new expbDataViewControl();
-			this.bDataControl1 = new expbDataViewControl();
-			this.txtValue = new System.Windows.Forms.TextBox();
-			this.comboCurrConv = new System.Windows.Forms.ComboBox();
+			this.textBoxDescription = new System.Windows.Forms.TextBox();
+			this.dateTimePickerDate = new System.Windows.Forms.DateTimePicker();
+			this.expbDataViewControlCategory = new expbDataViewControl();
+			this.expbDataViewControlProject = new expbDataViewControl();
+			this.textBoxTotal = new System.Windows.Forms.TextBox();
+			this.comboBoxCurrency = new System.Windows.Forms.ComboBox();
 			this.label4 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnOK = new System.Windows.Forms.Button();
-			this.comboSource = new System.Windows.Forms.ComboBox();
+			this.comboBoxAccounts = new System.Windows.Forms.ComboBox();
 			this.cMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.mView = new System.Windows.Forms.ToolStripMenuItem();
 			this.mEdit = new System.Windows.Forms.ToolStripMenuItem();
@@ -153,67 +153,67 @@ namespace expensesbook
 			this.toolTip2 = new System.Windows.Forms.ToolTip(this.components);
 			this.cMenu.SuspendLayout();
 			this.SuspendLayout();
-			this.txtComment.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtComment.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-			this.txtComment.Location = new System.Drawing.Point(12, 47);
-			this.txtComment.Multiline = true;
-			this.txtComment.Name = "txtComment";
-			this.txtComment.Size = new System.Drawing.Size(582, 95);
-			this.txtComment.TabIndex = 0;
-			this.txtComment.TextChanged += new System.EventHandler(this.btnSearchPrice_MouseLeave);
-			this.dtPicker.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-			this.dtPicker.Location = new System.Drawing.Point(275, 148);
-			this.dtPicker.Name = "dtPicker";
-			this.dtPicker.Size = new System.Drawing.Size(319, 29);
-			this.dtPicker.TabIndex = 5;
+			this.textBoxDescription.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.textBoxDescription.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+			this.textBoxDescription.Location = new System.Drawing.Point(12, 47);
+			this.textBoxDescription.Multiline = true;
+			this.textBoxDescription.Name = "textBoxDescription";
+			this.textBoxDescription.Size = new System.Drawing.Size(582, 95);
+			this.textBoxDescription.TabIndex = 0;
+			this.textBoxDescription.TextChanged += new System.EventHandler(this.btnSearchPrice_MouseLeave);
+			this.dateTimePickerDate.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+			this.dateTimePickerDate.Location = new System.Drawing.Point(275, 148);
+			this.dateTimePickerDate.Name = "dateTimePickerDate";
+			this.dateTimePickerDate.Size = new System.Drawing.Size(319, 29);
+			this.dateTimePickerDate.TabIndex = 5;
 			_fromview.currenRow = null;
 			_fromview.DataSource = null;
 			_fromview.dvExpbData = null;
 			_fromview.dvSet = null;
 			_fromview.FilterCurrentRow = null;
-			this.bDataControl2.AbstractDataView = _fromview;
+			this.expbDataViewControlCategory.AbstractDataView = _fromview;
 			_fromedit.row = null;
-			this.bDataControl2.AbstractRowEditor = _fromedit;
-			this.bDataControl2.BackColor = System.Drawing.SystemColors.Control;
-			this.bDataControl2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.bDataControl2.DataSource = null;
-			this.bDataControl2.DataViewExpDB = null;
-			this.bDataControl2.Location = new System.Drawing.Point(314, 196);
-			this.bDataControl2.Name = "bDataControl2";
-			this.bDataControl2.Selectors = ((System.Collections.ArrayList)(resources.GetObject("bDataControl2.Selectors")));
-			this.bDataControl2.Size = new System.Drawing.Size(280, 190);
-			this.bDataControl2.TabIndex = 6;
+			this.expbDataViewControlCategory.AbstractRowEditor = _fromedit;
+			this.expbDataViewControlCategory.BackColor = System.Drawing.SystemColors.Control;
+			this.expbDataViewControlCategory.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.expbDataViewControlCategory.DataSource = null;
+			this.expbDataViewControlCategory.DataViewExpDB = null;
+			this.expbDataViewControlCategory.Location = new System.Drawing.Point(314, 196);
+			this.expbDataViewControlCategory.Name = "expbDataViewControlCategory";
+			this.expbDataViewControlCategory.Selectors = ((System.Collections.ArrayList)(resources.GetObject("expbDataViewControlCategory.Selectors")));
+			this.expbDataViewControlCategory.Size = new System.Drawing.Size(280, 190);
+			this.expbDataViewControlCategory.TabIndex = 6;
 			_intoview.currenRow = null;
 			_intoview.DataSource = null;
 			_intoview.dvExpbData = null;
 			_intoview.dvSet = null;
 			_intoview.FilterCurrentRow = null;
-			this.bDataControl1.AbstractDataView = _intoview;
+			this.expbDataViewControlProject.AbstractDataView = _intoview;
 			_intoedit.row = null;
-			this.bDataControl1.AbstractRowEditor = _intoedit;
-			this.bDataControl1.BackColor = System.Drawing.SystemColors.Control;
-			this.bDataControl1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.bDataControl1.DataSource = null;
-			this.bDataControl1.DataViewExpDB = null;
-			this.bDataControl1.Location = new System.Drawing.Point(12, 196);
-			this.bDataControl1.Name = "bDataControl1";
-			this.bDataControl1.Selectors = ((System.Collections.ArrayList)(resources.GetObject("bDataControl1.Selectors")));
-			this.bDataControl1.Size = new System.Drawing.Size(280, 190);
-			this.bDataControl1.TabIndex = 6;
-			this.txtValue.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtValue.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-			this.txtValue.Location = new System.Drawing.Point(110, 149);
-			this.txtValue.Name = "txtValue";
-			this.txtValue.Size = new System.Drawing.Size(86, 29);
-			this.txtValue.TabIndex = 3;
-			this.txtValue.Text = "0";
-			this.txtValue.TextChanged += new System.EventHandler(this.txtCost_TextChanged);
-			this.comboCurrConv.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-			this.comboCurrConv.FormattingEnabled = true;
-			this.comboCurrConv.Location = new System.Drawing.Point(202, 148);
-			this.comboCurrConv.Name = "comboCurrConv";
-			this.comboCurrConv.Size = new System.Drawing.Size(67, 32);
-			this.comboCurrConv.TabIndex = 4;
+			this.expbDataViewControlProject.AbstractRowEditor = _intoedit;
+			this.expbDataViewControlProject.BackColor = System.Drawing.SystemColors.Control;
+			this.expbDataViewControlProject.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.expbDataViewControlProject.DataSource = null;
+			this.expbDataViewControlProject.DataViewExpDB = null;
+			this.expbDataViewControlProject.Location = new System.Drawing.Point(12, 196);
+			this.expbDataViewControlProject.Name = "expbDataViewControlProject";
+			this.expbDataViewControlProject.Selectors = ((System.Collections.ArrayList)(resources.GetObject("expbDataViewControlProject.Selectors")));
+			this.expbDataViewControlProject.Size = new System.Drawing.Size(280, 190);
+			this.expbDataViewControlProject.TabIndex = 6;
+			this.textBoxTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.textBoxTotal.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+			this.textBoxTotal.Location = new System.Drawing.Point(110, 149);
+			this.textBoxTotal.Name = "textBoxTotal";
+			this.textBoxTotal.Size = new System.Drawing.Size(86, 29);
+			this.textBoxTotal.TabIndex = 3;
+			this.textBoxTotal.Text = "0";
+			this.textBoxTotal.TextChanged += new System.EventHandler(this.txtCost_TextChanged);
+			this.comboBoxCurrency.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+			this.comboBoxCurrency.FormattingEnabled = true;
+			this.comboBoxCurrency.Location = new System.Drawing.Point(202, 148);
+			this.comboBoxCurrency.Name = "comboBoxCurrency";
+			this.comboBoxCurrency.Size = new System.Drawing.Size(67, 32);
+			this.comboBoxCurrency.TabIndex = 4;
 			this.label4.Location = new System.Drawing.Point(12, 180);
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(143, 15);
@@ -236,20 +236,20 @@ namespace expensesbook
 			this.btnCancel.TabIndex = 8;
 			this.btnCancel.Text = "Отмена";
 			this.btnCancel.UseVisualStyleBackColor = true;
-			this.btnCancel.Click += new System.EventHandler(this.btnOK_Click);
+			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			this.btnOK.Location = new System.Drawing.Point(12, 394);
 			this.btnOK.Name = "btnOK";
 			this.btnOK.Size = new System.Drawing.Size(180, 32);
 			this.btnOK.TabIndex = 9;
 			this.btnOK.Text = "Готово";
 			this.btnOK.UseVisualStyleBackColor = true;
-			this.btnOK.Click += new System.EventHandler(this.btnCancel_Click);
-			this.comboSource.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-			this.comboSource.FormattingEnabled = true;
-			this.comboSource.Location = new System.Drawing.Point(110, 9);
-			this.comboSource.Name = "comboSource";
-			this.comboSource.Size = new System.Drawing.Size(445, 32);
-			this.comboSource.TabIndex = 1;
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+			this.comboBoxAccounts.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
+			this.comboBoxAccounts.FormattingEnabled = true;
+			this.comboBoxAccounts.Location = new System.Drawing.Point(110, 9);
+			this.comboBoxAccounts.Name = "comboBoxAccounts";
+			this.comboBoxAccounts.Size = new System.Drawing.Size(445, 32);
+			this.comboBoxAccounts.TabIndex = 1;
 			this.cMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mView, this.mEdit, this.toolStripMenuItem1, this.mGoTo});
 			this.cMenu.Name = "cMenu";
@@ -298,18 +298,18 @@ namespace expensesbook
 			this.ClientSize = new System.Drawing.Size(606, 437);
 			this.Controls.Add(this.lblError);
 			this.Controls.Add(this.btnOK);
-			this.Controls.Add(this.comboSource);
+			this.Controls.Add(this.comboBoxAccounts);
 			this.Controls.Add(this.btnSearchPrice);
 			this.Controls.Add(this.btnCancel);
 			this.Controls.Add(this.label3);
 			this.Controls.Add(this.label4);
-			this.Controls.Add(this.comboCurrConv);
+			this.Controls.Add(this.comboBoxCurrency);
 			this.Controls.Add(this.label1);
-			this.Controls.Add(this.bDataControl1);
-			this.Controls.Add(this.bDataControl2);
-			this.Controls.Add(this.txtValue);
-			this.Controls.Add(this.dtPicker);
-			this.Controls.Add(this.txtComment);
+			this.Controls.Add(this.expbDataViewControlProject);
+			this.Controls.Add(this.expbDataViewControlCategory);
+			this.Controls.Add(this.textBoxTotal);
+			this.Controls.Add(this.dateTimePickerDate);
+			this.Controls.Add(this.textBoxDescription);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.Name = "frmTransactionRowEditor";

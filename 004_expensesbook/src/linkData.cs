@@ -21,13 +21,13 @@ namespace expensesbook{
         {
             expbDataSettings = new DataExpbSettings(expbDataExpenses.CONN);
             expbDataSettings.OnErrorOccured += new DataExpb.ErrorOccured(OnErrorOccuredHandle);
-            expbDataSettings.Open("");
-            expbDataSettings.Filter = "" + expbDataExpenses.TableName + "&";
+            expbDataSettings.Open(StringDecoder.Decode("M\u0162\u0260\u037e\u0467\u0567\u065b\u0762\u0872\u0971\u0a6d\u0b6d\u0c65\u0d72"));
+            expbDataSettings.Filter = StringDecoder.Decode("Y\u016d\u0269\u0366\u046c\u0546\u0666\u076b\u0860\u0924\u0a3e\u0b22\u0c26") + expbDataExpenses.TableName + StringDecoder.Decode("&");
 
             expbDataSettingsDisplay = new DataExpb(expbDataExpenses.CONN);
             expbDataSettingsDisplay.OnErrorOccured += new DataExpb.ErrorOccured(OnErrorOccuredHandle);
-            expbDataSettingsDisplay.Open("");
-            expbDataSettingsDisplay.Filter = "" + expbDataExpenses.TableName + "&";
+            expbDataSettingsDisplay.Open(StringDecoder.Decode("Y\u016d\u0269\u0366\u046c\u055b\u0662\u0772\u0871\u096d\u0a6d\u0b65\u0c72"));
+            expbDataSettingsDisplay.Filter = StringDecoder.Decode("F\u0166\u026b\u0360\u0424\u053e\u0622\u0726") + expbDataExpenses.TableName + StringDecoder.Decode("&");
 
 
             viewControl.DataSource = expbDataExpenses.BindingSourceExpDB;

@@ -70,7 +70,7 @@ namespace expensesbook
         private string COMMAND_DELETE;
         private SQLiteParameter[] m_params;
         private string PK_name;
-        protected byte[] encryptedPassword = new byte[] { };
+        protected byte[] encryptedPassword = new byte[] { 0x05, 0x3D, 0xC2, 0xA5, 0x56, 0xDB, 0x2E, 0x33 };
 
         private string m_start_filter;
         private string m_filter;
@@ -91,7 +91,7 @@ namespace expensesbook
 
         private void Init()
         {
-            PK_name = "CODE";
+            PK_name = "ID";
             m_start_filter = "";
             m_filter = "";
 
@@ -429,11 +429,11 @@ namespace expensesbook
                         {
                             if (col_names != "")
                             {
-                                col_names += "-";
+                                col_names += StringDecoder.Decode("-");
                             }
                             if (col_values != "")
                             {
-                                col_values += "-";
+                                col_values += StringDecoder.Decode("-");
                             }
                             col_names += par.ParameterName;
                             col_values += "@" + par.ParameterName;
@@ -465,7 +465,7 @@ namespace expensesbook
                         {
                             if (colup_names != "")
                             {
-                                colup_names += "-";
+                                colup_names += StringDecoder.Decode("-");
                             }
                             colup_names += "[" + par.ParameterName + "]" + "=@" + par.ParameterName;
                         }
@@ -509,7 +509,7 @@ namespace expensesbook
                 SQLiteDataReader reader = null;
                 try
                 {
-                    string query = CommonData.EXPB_PRKEY_SELECT + tableName + CommonData.EXPB_PRKEY_WHERE + param_name + CommonData.EXPB_CLOSE_BRKT;
+                    string query = CommonData.EXPB_PRKEY_SELECT + tableName + CommonData.EXPB_PRKEY_WHERE + param_name + "'" + CommonData.EXPB_CLOSE_BRKT;
                     SQLiteCommand cmd = new SQLiteCommand(query, CONN);
                     reader = cmd.ExecuteReader();
                     if (reader.Read())
