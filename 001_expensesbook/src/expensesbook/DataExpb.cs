@@ -594,6 +594,7 @@ namespace expensesbook
             {
                 try
                 {
+                    table.Clear();
                     adapter.Fill(dataSet, tableName);
                     OnDataUpdated(this, new EventArgs());
                 }
