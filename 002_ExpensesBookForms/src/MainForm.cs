@@ -1331,13 +1331,13 @@ namespace ExpensesBook.Forms
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageList1.Images.SetKeyName(0, "");
-			this.imageList1.Images.SetKeyName(1, "");
-			this.imageList1.Images.SetKeyName(2, "");
-			this.imageList1.Images.SetKeyName(3, "");
-			this.imageList1.Images.SetKeyName(4, "");
-			this.imageList1.Images.SetKeyName(5, "");
-			this.imageList1.Images.SetKeyName(6, "");
+			this.imageList1.Images.SetKeyName(0, StringDecoder.Decode("i\u0164\u0265\u036a\u0471\u056d\u0676\u0772"));
+			this.imageList1.Images.SetKeyName(1, StringDecoder.Decode("x\u0179\u026b\u0367\u047b\u0566\u0665\u0771\u086d\u096c\u0a6c\u0b72"));
+			this.imageList1.Images.SetKeyName(2, StringDecoder.Decode("u\u0163\u0275\u036b\u0471\u0576\u0672"));
+			this.imageList1.Images.SetKeyName(3, StringDecoder.Decode("{\u0162\u0272\u0371\u046d\u056d\u0665\u0772"));
+			this.imageList1.Images.SetKeyName(4, StringDecoder.Decode("h\u016a\u026c\u036a"));
+			this.imageList1.Images.SetKeyName(5, StringDecoder.Decode("u\u0160\u0265\u0371\u0461\u0569"));
+			this.imageList1.Images.SetKeyName(6, StringDecoder.Decode("l\u0166\u026e\u0371"));
 			// 
 			// MainForm
 			// 

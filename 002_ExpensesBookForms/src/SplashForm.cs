@@ -60,7 +60,7 @@ namespace ExpensesBook.Forms
                     return;
                 }
             
-                bool bExist = oSettings.GetString(CommonData.S_BD_CREATED) != CommonData.C_EMPTYSTR;
+                bool bExist = oSettings.GetString(CommonData.S_BD_NAME) != CommonData.C_EMPTYSTR;
                 if (bExist)
                     bExist = File.Exists(oSettings.GetString(CommonData.S_BD_NAME));
                 if (!bExist)

@@ -497,9 +497,9 @@ namespace expensesbook
                     String cName = dc.ColumnName;
                     cSettingsView.RowFilter = FindStr;
                     if (FindStr != "")
-                        cSettingsView.RowFilter += " and \"" + cName + "\" <> '%ūį§'";
+                        cSettingsView.RowFilter += " and ColumnName = '" + cName + "'";
                     else
-                        cSettingsView.RowFilter += "\"" + cName + "\" <> '%ūį§'";
+                        cSettingsView.RowFilter += "ColumnName = '" + cName + "'";
                     if (cSettingsView.Count <= 0)
                     {
                         DataRow r = cSettingsView.Table.NewRow();
@@ -829,7 +829,7 @@ namespace expensesbook
         #region Properties
 
         public String ValueField = "Name";
-        public String ParentField = ""; // Корневой элемент, ParentID=0
+        public String ParentField = StringDecoder.Decode("X\u0166\u0274\u0360\u046a\u0577\u064b\u0745"); // Корневой элемент, ParentID=0
 
         #endregion
     }

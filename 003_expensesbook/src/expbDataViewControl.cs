@@ -206,6 +206,7 @@ namespace expensesbook
 
                 this.expbAbstractDataViewField.OnCurrentRowChanged +=
                     new expbAbstractDataView.CurrentRowChanged(expbAbstractDataViewField_OnCurrentRowChanged);
+                this.expbAbstractDataViewField.OnErrorOccured += new expbAbstractDataView.ErrorOccured(expbRowEditorField_OnErrorOccured);
 
                 this.splitContainer1.Panel2.Controls.Clear();
                 this.splitContainer1.Panel2.Controls.Add(this.expbAbstractDataViewField.DisplayDataControl);
