@@ -51,6 +51,10 @@ CREATE TABLE TableSettings (ID INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, Vis
   ParentCanSubAdd BOOLEAN, ChildCanAdd BOOLEAN, ParentTableName BOOLEAN, ParentCanEdit BOOLEAN, ParentCanCopy BOOLEAN,
   ParentCanDelete BOOLEAN, ParentHasChildren BOOLEAN);
 
+INSERT INTO Accounts (Name) VALUES ('Наличные');
+INSERT INTO Currencies (Name) VALUES ('руб.');
+INSERT INTO Settings (Name, IntValue, DoubleValue, StringValue, BoolValue) VALUES ('Account', 1, 0, '', 0), ('Currency', 1, 0, '', 0);
+
 INSERT INTO EditableColumns (TableName, ColumnName, Editable) VALUES
   ('vTransactions', 'CurrencyName', 0), ('vTransactions', 'CategoryName', 0),
   ('vTransactions', 'ProjectName', 0), ('vTransactions', 'AccountName', 0);
