@@ -27,7 +27,7 @@ namespace expensesbook
         public InputRowDialog()
         {
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
@@ -71,7 +71,7 @@ namespace expensesbook
                     }
                     if (settings != null)
                     {
-                        if (!(settings["Editable"] is bool) || !(bool)settings["Editable"] || (settings["System"] is bool && (bool)settings["System"]))
+                        if (false.Equals(settings["Editable"]) || true.Equals(settings["System"]))
                         {
                             continue;
                         }

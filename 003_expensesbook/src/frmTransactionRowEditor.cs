@@ -34,13 +34,13 @@ namespace expensesbook
 			if (check())
 			{
 				OnAddOccured(this, new ExpbMessageEventArgs("ok3"));
-				this.Hide();
+				this.DialogResult = DialogResult.OK;
 			}
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private bool check()
