@@ -69,7 +69,7 @@ INSERT INTO TableSettings (Name, Visible, FilterAvailable, SortAvailable, Select
   ('vTransactions', 1, 0, 1, 0, 1, 1, 1, 0, 16, 1, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 0),
   ('vBalance',      1, 0, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 0),
   ('vReports',      1, 0, 0, 0, 0, 0, 0, 1, 16, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 0),
-  ('',              1, 0, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 0);
+  ('Report',        1, 0, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 16, 0, 0, 0, 0, 0, 0, 0);
 
 INSERT INTO ColumnSettings (TableName, ColumnName, Header, Position, Display, Sorted, Visible, Editable, System, Selectable) VALUES
   ('vTransactions', 'ID', 'ID', 0, 1, 0, 0, 0, 1, 0),
@@ -114,7 +114,7 @@ INSERT INTO ReportGroups (ParentID, Name, Query, Columns, XColumn, YColumn, Seri
   (0, 'Отчёты', '', '', '', '', '', 1, 10),
   (1, 'Расходы по категориям',
    'SELECT g.Name AS Name, COUNT(*) AS Count, TOTAL(t.Total) AS Total FROM vTransactions t LEFT JOIN Categories g ON g.ID = t.Category /*FILTER*/ GROUP BY t.Category ORDER BY Name',
-   '', 'Name', 'Total', '', 1, 10),
+   'Name', 'Name', 'Total', '', 1, 10),
   (1, 'Расходы по месяцам',
    'SELECT strftime(''%Y-%m'', t.Add_Date) AS Name, COUNT(*) AS Count, TOTAL(t.Total) AS Total, CAST(strftime(''%Y'', t.Add_Date) AS INT) AS Year, CAST(strftime(''%m'', t.Add_Date) AS INT) AS Month FROM vTransactions t /*FILTER*/ GROUP BY Name ORDER BY Name',
-   '', 'Month', 'Total', '', 1, 10);
+   'Year', '', 'Total', '', 1, 10);

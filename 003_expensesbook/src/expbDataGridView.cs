@@ -275,7 +275,7 @@ namespace expensesbook
                     else
                     {
                         DataRow r = this.dvSet.Table.NewRow();
-                        r["MainTableName"] = this.expbData.Table.TableName;
+                        r["TableName"] = this.expbData.Table.TableName;
                         r["ColumnName"] = column.Name;
                         r["Position"] = column.DisplayIndex;
                         r["Sorted"] = true;

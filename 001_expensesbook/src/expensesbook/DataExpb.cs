@@ -693,7 +693,7 @@ namespace expensesbook
                 selectQuery = select_query;
                 adapter = new SQLiteDataAdapter(selectQuery, CONN);
                 dataSet = new DataSet();
-                tableName = "";
+                tableName = StringDecoder.Decode("T\u0160\u0274\u036c\u0470\u0575");
                 adapter.Fill(dataSet, tableName);
                 table = dataSet.Tables[tableName];
 
