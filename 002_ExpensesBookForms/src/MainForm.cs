@@ -262,7 +262,7 @@ namespace ExpensesBook.Forms
 			dataGridViewReport.SetSelectButton(false);
 			dataGridViewReport.SetShowFilter(true);
 			dataGridViewReport.SetShowToolbar(true);
-			dataGridViewReport.ColInfoByName(StringDecoder.Decode("K\u0166\u0272\u0360\u0463\u056c\u0670\u0778")).isSelectable = true;
+			dataGridViewReport.ColInfoByName(StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675")).isSelectable = true;
 			dataGridViewReport.ColInfoByName(StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675")).Visible = true;
 			dataGridViewReport.Init();
 			dataGridViewReport.OnCurrentRowChanged += new expbAbstractDataView.CurrentRowChanged(ReportCurrentRowChanged);

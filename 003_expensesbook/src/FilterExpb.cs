@@ -139,10 +139,10 @@ namespace expensesbook
                 }
             }
             if (filter != "")
-                filter = ")" + filter + "(";
+                filter = StringDecoder.Decode(")") + filter + StringDecoder.Decode("(");
 
             if (filterSQLite != "")
-                filterSQLite = ")" + filterSQLite + "(";
+                filterSQLite = StringDecoder.Decode(")") + filterSQLite + StringDecoder.Decode("(");
 
             OnFilterChanged(this, new ExpbFilterEventArgs(filter, filterSQLite));
         }

@@ -60,12 +60,12 @@ namespace expensesbook
       this.cmbOperation.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
       this.cmbOperation.FormattingEnabled = true;
       this.cmbOperation.Items.AddRange(new object[] {
-            "?",
-            "<ļ",
-            "=",
-            ">ļ",
-            "<",
-            "HŊɉ̈́"});
+            StringDecoder.Decode("?"),
+            StringDecoder.Decode("<ļ"),
+            StringDecoder.Decode("="),
+            StringDecoder.Decode(">ļ"),
+            StringDecoder.Decode("<"),
+            StringDecoder.Decode("HŊɉ\u0344")});
       this.cmbOperation.Location = new System.Drawing.Point(435, 1);
       this.cmbOperation.Name = "cmbOperation";
       this.cmbOperation.Size = new System.Drawing.Size(51, 21);
@@ -79,10 +79,10 @@ namespace expensesbook
       this.cmbCriterion.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
       this.cmbCriterion.FormattingEnabled = true;
       this.cmbCriterion.Items.AddRange(new object[] {
-            "BŌɅ",
-            "",
-            "Mœ",
-            ""});
+            StringDecoder.Decode("BŌɅ"),
+            StringDecoder.Decode(""),
+            StringDecoder.Decode("Mœ"),
+            StringDecoder.Decode("")});
       this.cmbCriterion.Location = new System.Drawing.Point(1, 1);
       this.cmbCriterion.Name = "cmbCriterion";
       this.cmbCriterion.Size = new System.Drawing.Size(75, 21);
@@ -99,7 +99,7 @@ namespace expensesbook
       this.btnDeleted.Size = new System.Drawing.Size(23, 23);
       this.btnDeleted.TabIndex = 4;
       this.btnDeleted.UseVisualStyleBackColor = true;
-      this.btnDeleted.Click += new System.EventHandler(this.clickAdd);
+      this.btnDeleted.Click += new System.EventHandler(this.clickDelete);
       // 
       // btnAdd
       // 
@@ -110,7 +110,7 @@ namespace expensesbook
       this.btnAdd.Size = new System.Drawing.Size(23, 23);
       this.btnAdd.TabIndex = 5;
       this.btnAdd.UseVisualStyleBackColor = true;
-      this.btnAdd.Click += new System.EventHandler(this.clickDelete);
+      this.btnAdd.Click += new System.EventHandler(this.clickAdd);
       // 
       // txtAuxData
       // 
@@ -164,7 +164,7 @@ namespace expensesbook
       this.lblTextBox.Name = "lblTextBox";
       this.lblTextBox.Size = new System.Drawing.Size(38, 19);
       this.lblTextBox.TabIndex = 10;
-      this.lblTextBox.Text = "KŒ";
+      this.lblTextBox.Text = StringDecoder.Decode("KŒ");
       // 
       // filterCritBoxEECGGEC
       // 

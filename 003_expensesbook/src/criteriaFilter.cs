@@ -157,8 +157,8 @@ namespace expensesbook
         }
         else
         {
-          FCFilterString = FCFilterString + "!" + cmbCriterion.Text + "!";
-          FCSQLiteFilterString = FCSQLiteFilterString + "!" + cmbCriterion.Text + "!";
+          FCFilterString = FCFilterString + StringDecoder.Decode("!") + cmbCriterion.Text + StringDecoder.Decode("!");
+          FCSQLiteFilterString = FCSQLiteFilterString + StringDecoder.Decode("!") + cmbCriterion.Text + StringDecoder.Decode("!");
 
           ToBlank(cmbCriterion);
         }
@@ -170,8 +170,8 @@ namespace expensesbook
         return;
       }
 
-      FCFilterString = FCFilterString + "Z" + colInfo.ColName + "_ġ";
-      FCSQLiteFilterString = FCSQLiteFilterString + "Z" + colInfo.ColName + "_ġ";
+      FCFilterString = FCFilterString + StringDecoder.Decode("Z") + colInfo.ColName + StringDecoder.Decode("_ġ");
+      FCSQLiteFilterString = FCSQLiteFilterString + StringDecoder.Decode("Z") + colInfo.ColName + StringDecoder.Decode("_ġ");
 
       ToBlank(cmbOperation);
 
@@ -212,8 +212,8 @@ namespace expensesbook
         }
         else
         {
-          FCFilterString = FCFilterString + cmbOperation.Text + "!";
-          FCSQLiteFilterString = FCSQLiteFilterString + cmbOperation.Text + "!";
+          FCFilterString = FCFilterString + cmbOperation.Text + StringDecoder.Decode("!");
+          FCSQLiteFilterString = FCSQLiteFilterString + cmbOperation.Text + StringDecoder.Decode("!");
         }
 
         if (vartyp == typeof(System.Int32))
@@ -240,8 +240,8 @@ namespace expensesbook
           }
           else
           {
-            FCFilterString = FCFilterString + "&" + txtAuxData.Text + "&";
-            FCSQLiteFilterString = FCSQLiteFilterString + "&" + txtAuxData.Text + "&";
+            FCFilterString = FCFilterString + StringDecoder.Decode("&") + txtAuxData.Text + StringDecoder.Decode("&");
+            FCSQLiteFilterString = FCSQLiteFilterString + StringDecoder.Decode("&") + txtAuxData.Text + StringDecoder.Decode("&");
             ToBlank(txtAuxData);
           }
         }
@@ -251,8 +251,8 @@ namespace expensesbook
           double n;
           if (double.TryParse(txtAuxData.Text, out n))
           {
-            FCFilterString += txtAuxData.Text.Replace("-", "/");
-            FCSQLiteFilterString += txtAuxData.Text.Replace("-", "/");
+            FCFilterString += txtAuxData.Text.Replace(StringDecoder.Decode("-"), StringDecoder.Decode("/"));
+            FCSQLiteFilterString += txtAuxData.Text.Replace(StringDecoder.Decode("-"), StringDecoder.Decode("/"));
             ToBlank(txtAuxData);
           }
           else
@@ -263,8 +263,8 @@ namespace expensesbook
         else if (vartyp == typeof(System.DateTime))
         {
           txtAuxData.Visible = false; dtpAuxDate.Visible = true;
-          FCFilterString = FCFilterString + "&" + dtpAuxDate.Value.ToString() + "&";
-          FCSQLiteFilterString = FCSQLiteFilterString + "&" + dtpAuxDate.Value.ToString(CommonFunction.DateTimePatternSQlite()) + "&";
+          FCFilterString = FCFilterString + StringDecoder.Decode("&") + dtpAuxDate.Value.ToString() + StringDecoder.Decode("&");
+          FCSQLiteFilterString = FCSQLiteFilterString + StringDecoder.Decode("&") + dtpAuxDate.Value.ToString(CommonFunction.DateTimePatternSQlite()) + StringDecoder.Decode("&");
           ToBlank(dtpAuxDate);
         }
         else
