@@ -186,8 +186,8 @@ namespace expensesbook
         {
           if (FCRefSelectorWin.CriteriaFilter != "")
           {
-            FCFilterString = FCFilterString + FCRefSelectorWin.CriteriaFilter;
-            FCSQLiteFilterString = FCSQLiteFilterString + FCRefSelectorWin.CriteriaFilter;
+            FCFilterString = FCFilterString + "IN " + FCRefSelectorWin.CriteriaFilter;
+            FCSQLiteFilterString = FCSQLiteFilterString + "IN " + FCRefSelectorWin.CriteriaFilter;
 
             ToBlank(btnOpenWindow);
             ToBlank(txtBoxAuxData);
