@@ -18,7 +18,7 @@ namespace ExpensesBook.Forms
 		{
 			this.Text = oResManager.GetString("ABOUT_CAPTION");
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.ShowInTaskbar = false;

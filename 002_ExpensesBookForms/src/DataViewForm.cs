@@ -23,7 +23,7 @@ namespace ExpensesBook.Forms
 			this.dataView.OnRowSelected += new expbDataViewControl.RowSelected(dataView_OnRowSelected);
 			this.Controls.Add(this.dataView);
 			this.ClientSize = new Size(400, 450);
-			this.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.ShowInTaskbar = false;
 			this.FormClosing += new FormClosingEventHandler(DataViewForm_FormClosing);
 		}
