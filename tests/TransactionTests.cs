@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using expensesbook;
+using Xunit;
+
+namespace ExpensesBook.Tests
+{
+    public class TransactionTests : IDisposable
+    {
+        private readonly Ui ui = new Ui();
+
+        public void Dispose()
+        {
+            ui.Dispose();
+        }
+
+        private void Edit(Form editor, string description, string total)
+        {
+            ui.Find<TextBox>(editor, "textBoxDescription").Text = description;
+            ui.Find<TextBox>(editor, "textBoxTotal").Text = total;
+            ui.Find<Button>(editor, "btnOK").PerformClick();
+        }
+
+        private Control AddTransaction(string description, string total)
+        {
+            Control view = ui.Find<Control>(ui.Start(), "dataGridViewLastTransaction");
+            Ui.Answer("frmTransactionRowEditor", f => Edit(f, description, total), () => ui.Click(view, "tsbAdd"));
+            return view;
+        }
+
+        [Fact]
+        public void AddedTransactionIsSavedWithTheEditorsValues()
+        {
+            AddTransaction("Хлеб", "-45.5");
+            DataRow row = ui.Table("vTransactions").Rows[0];
+            Assert.Equal("Хлеб", row["Description"]);
+            Assert.Equal(-45.5, (double)row["Total"]);
+            Assert.Equal("руб.", row["CurrencyName"]);
+            Assert.Equal("Наличные", row["AccountName"]);
+        }
+
+        [Fact]
+        public void EditedTransactionIsSaved()
+        {
+            Control view = AddTransaction("Хлеб", "-45.5");
+            Ui.Answer("frmTransactionRowEditor", f => Edit(f, "Молоко", "-80"), () => ui.Click(view, "tsbEdit"));
+            DataRow row = ui.Table("Transactions").Rows[0];
+            Assert.Equal("Молоко", row["Description"]);
+            Assert.Equal(-80.0, (double)row["Total"]);
+        }
+
+        [Fact]
+        public void DeletedTransactionIsGoneAfterItsQuestion()
+        {
+            Control view = AddTransaction("Хлеб", "-45.5");
+            Ui.Answer("MessageBoxForm", f => Ui.Press(f, DialogResult.Yes), () => ui.Click(view, "tsbDelete"));
+            Assert.Equal(0, ui.Table("Transactions").Rows.Count);
+        }
+
+        [Fact]
+        public void SumThatIsNotANumberIsRefusedWithItsMessage()
+        {
+            string caption = null;
+            Control view = ui.Find<Control>(ui.Start(), "dataGridViewLastTransaction");
+            Ui.Answer("frmTransactionRowEditor", f =>
+            {
+                Ui.Answer("MessageBoxForm", box => caption = Ui.Press(box, DialogResult.OK), () => Edit(f, "Хлеб", "abc"));
+                ui.Find<Button>(f, "btnCancel").PerformClick();
+            }, () => ui.Click(view, "tsbAdd"));
+            Assert.Equal("Исправьте", caption);
+            Assert.Equal(0, ui.Table("Transactions").Rows.Count);
+        }
+
+        [Fact]
+        public void ChosenAccountFiltersTheTransactionsAndIsRemembered()
+        {
+            Settings settings = new Settings(ui.File);
+            DataExpb accounts = new DataExpb();
+            accounts.Open("vAccounts", "Accounts", ui.File);
+            DataRow card = accounts.Table.NewRow();
+            card["Name"] = "Карта";
+            accounts.Table.Rows.Add(card);
+            accounts.Save();
+            AddTransaction("Хлеб", "-45.5");
+
+            ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Main, "toolStrip1").Items["toolStripBaseComboBox"];
+            combo.ComboBox.SelectedValue = 2L;
+            DataGridView grid = (DataGridView)ui.Find<expbDataViewControl>(ui.Main, "dataGridViewLastTransaction").AbstractDataView.DisplayDataControl;
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Equal(2L, new Settings(ui.File).GetInt64("Account"));
+            combo.ComboBox.SelectedValue = 1L;
+            Assert.Equal(1, grid.Rows.Count);
+        }
+    }
+}

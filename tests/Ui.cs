@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using expensesbook;
+using ExpensesBook.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ExpensesBook.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: a new database, the main window on it,
+    /// and the modal dialogs answered when they show.
+    /// </summary>
+    internal class Ui : IDisposable
+    {
+        public readonly string File = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
+        public MainForm Main;
+
+        public Ui()
+        {
+            if (!DatabaseSelectForm.CreateBase(File))
+            {
+                throw new InvalidOperationException("no database");
+            }
+        }
+
+        public MainForm Start()
+        {
+            Settings settings = new Settings(File);
+            settings.SetString("dataBase", File);
+            Main = new MainForm(settings);
+            Main.Show();
+            Application.DoEvents();
+            return Main;
+        }
+
+        public void Dispose()
+        {
+            if (Main != null)
+            {
+                Main.Dispose();
+            }
+            System.IO.File.Delete(File);
+        }
+
+        public T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).First();
+        }
+
+        public void Click(Control view, string button)
+        {
+            Find<ToolStrip>(view, "tsTop").Items[button].PerformClick();
+        }
+
+        /// <summary>Runs act on the first dialog of type T that shows while start runs.</summary>
+        public static void Answer(string formType, Action<Form> act, Action start)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == formType);
+                if (form != null)
+                {
+                    timer.Stop();
+                    act(form);
+                }
+            };
+            timer.Start();
+            start();
+            timer.Stop();
+        }
+
+        /// <summary>Presses the button of a message box that gives this result; returns its caption.</summary>
+        public static string Press(Form box, DialogResult result)
+        {
+            box.Controls.OfType<Button>().First(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString()).PerformClick();
+            return box.Text;
+        }
+
+        public DataTable Table(string name)
+        {
+            DataExpb data = new DataExpb();
+            data.Open(name, File);
+            DataTable table = data.Table;
+            data.Close();
+            return table;
+        }
+    }
+}
