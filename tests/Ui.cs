@@ -59,20 +59,26 @@ namespace ExpensesBook.Tests
         /// <summary>Runs act on the first dialog of type T that shows while start runs.</summary>
         public static void Answer(string formType, Action<Form> act, Action start)
         {
+            Form shown = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == formType);
-                if (form != null)
+                shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == formType);
+                if (shown != null)
                 {
                     timer.Stop();
-                    act(form);
+                    act(shown);
                 }
             };
             timer.Start();
             start();
             timer.Stop();
+            // Mono's finalizer of a dialog still owned by a disposed window fails at exit
+            if (shown != null && !shown.IsDisposed)
+            {
+                shown.Owner = null;
+            }
         }
 
         /// <summary>Presses the button of a message box that gives this result; returns its caption.</summary>
