@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using expensesbook;
 using ExpensesBook.Forms;
@@ -41,6 +42,10 @@ namespace ExpensesBook.Tests
         {
             if (Main != null)
             {
+                // the image list's images come from a resource object that Mono shares between
+                // the windows of one process: the next window needs them undisposed
+                ImageList images = (ImageList)typeof(MainForm).GetField("imageList1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main);
+                images.Container.Remove(images);
                 Main.Dispose();
             }
             System.IO.File.Delete(File);

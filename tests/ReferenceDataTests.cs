@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using expensesbook;
+using Xunit;
+
+namespace ExpensesBook.Tests
+{
+    public class ReferenceDataTests : IDisposable
+    {
+        private readonly Ui ui = new Ui();
+
+        public void Dispose()
+        {
+            ui.Dispose();
+        }
+
+        private static void Fill(Form dialog, string name)
+        {
+            dialog.Controls.OfType<TextBox>().First().Text = name;
+            ((Button)dialog.AcceptButton).PerformClick();
+        }
+
+        private void AddRow(Control view, string name)
+        {
+            Ui.Answer("InputRowDialog", f => Fill(f, name), () => ui.Click(view, "tsbAdd"));
+        }
+
+        private DataRow Category(string name)
+        {
+            return ui.Table("Categories").Select("Name = '" + name + "'")[0];
+        }
+
+        private TreeView Tree(out expbDataViewControl view)
+        {
+            view = ui.Find<expbDataViewControl>(ui.Start(), "treeViewCategory");
+            ui.Find<TabControl>(ui.Main, "tabControl").SelectedIndex = 2;
+            ui.Find<TabControl>(ui.Main, "tabControlSettings").SelectedIndex = 1;
+            Application.DoEvents();
+            return (TreeView)view.AbstractDataView.DisplayDataControl;
+        }
+
+        [Fact]
+        public void AccountAddedInTheRowDialogIsSavedAndOffered()
+        {
+            AddRow(ui.Find<Control>(ui.Start(), "dataGridViewAccounts"), "Карта");
+            Assert.Single(ui.Table("Accounts").Select("Name = 'Карта'"));
+            ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Main, "toolStrip1").Items["toolStripBaseComboBox"];
+            Assert.Equal(2, combo.Items.Count);
+        }
+
+        [Fact]
+        public void TreeItemsAreAddedUnderTheSelectedItemAndMoved()
+        {
+            expbDataViewControl view;
+            TreeView tree = Tree(out view);
+            AddRow(view, "Еда");
+            tree.SelectedNode = tree.Nodes[0];
+            AddRow(view, "Хлеб");
+            Assert.Equal((long)Category("Еда")["ID"], (long)Category("Хлеб")["ParentID"]);
+
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            ToolStripMenuItem moveTo = (ToolStripMenuItem)tree.ContextMenuStrip.Items["tsAdd"];
+            moveTo.DropDownItems["tsAddItem"].PerformClick();
+            Assert.Equal(0L, (long)Category("Хлеб")["ParentID"]);
+            Assert.Equal(2, tree.Nodes.Count);
+        }
+
+        [Fact]
+        public void ItemIsNotMovedUnderItselfOrItsChild()
+        {
+            expbDataViewControl view;
+            TreeView tree = Tree(out view);
+            AddRow(view, "Еда");
+            tree.SelectedNode = tree.Nodes[0];
+            AddRow(view, "Хлеб");
+            tree.SelectedNode = tree.Nodes[0];
+            ToolStripMenuItem moveTo = (ToolStripMenuItem)tree.ContextMenuStrip.Items["tsAdd"];
+            ToolStripItem under = ((ToolStripMenuItem)moveTo.DropDownItems["c" + Category("Еда")["ID"]]).DropDownItems[0];
+            string caption = null;
+            Ui.Answer("MessageBoxForm", f => caption = Ui.Press(f, DialogResult.OK), () => under.PerformClick());
+            Assert.Equal("Перемещение", caption);
+            Assert.Equal(0L, (long)Category("Еда")["ParentID"]);
+        }
+
+        [Fact]
+        public void QuickSearchSelectsTheFoundItem()
+        {
+            expbDataViewControl view;
+            TreeView tree = Tree(out view);
+            AddRow(view, "Еда");
+            AddRow(view, "Транспорт");
+            ((ToolStripTextBox)ui.Find<ToolStrip>(view, "tsTop").Items["tstbSearch"]).Text = "Тран";
+            Assert.Equal("Транспорт", view.AbstractDataView.currenRow["Name"]);
+        }
+    }
+}
