@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -84,6 +85,36 @@ namespace ExpensesBook.Tests
             {
                 shown.Owner = null;
             }
+        }
+
+        /// <summary>Answers the message boxes that show while start runs, in turn; returns their captions.</summary>
+        public static string[] Boxes(Action start, params DialogResult[] answers)
+        {
+            string[] captions = new string[answers.Length];
+            int answered = 0;
+            Form last = null;
+            List<Form> boxes = new List<Form>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f != last && f.GetType().Name == "MessageBoxForm");
+                if (box != null && answered < answers.Length)
+                {
+                    last = box;
+                    boxes.Add(box);
+                    captions[answered] = Press(box, answers[answered]);
+                    answered++;
+                }
+            };
+            timer.Start();
+            start();
+            timer.Stop();
+            foreach (Form box in boxes.Where(b => !b.IsDisposed))
+            {
+                box.Owner = null;
+            }
+            return captions;
         }
 
         /// <summary>Presses the button of a message box that gives this result; returns its caption.</summary>
