@@ -408,6 +408,9 @@ namespace expensesbook
 
             set
             {
+                // Mono builds the columns again when the handle is made later (a grid on a hidden tab),
+                // which would drop the display settings given to them
+                IntPtr handle = this.panelGrid.Handle;
                 ((DataGridView)this.panelGrid).DataSource = value;
             }
         }
