@@ -32,6 +32,17 @@ namespace ExpensesBook.Tests
             return ui.Table("Categories").Select("Name = '" + name + "'")[0];
         }
 
+        /// <summary>A category "Еда" with its child "Хлеб", added in the tree</summary>
+        private TreeView FoodAndBread()
+        {
+            expbDataViewControl view;
+            TreeView tree = Tree(out view);
+            AddRow(view, "Еда");
+            tree.SelectedNode = tree.Nodes[0];
+            AddRow(view, "Хлеб");
+            return tree;
+        }
+
         private TreeView Tree(out expbDataViewControl view)
         {
             view = ui.Find<expbDataViewControl>(ui.Start(), "treeViewCategory");
@@ -53,11 +64,7 @@ namespace ExpensesBook.Tests
         [Fact]
         public void TreeItemsAreAddedUnderTheSelectedItemAndMoved()
         {
-            expbDataViewControl view;
-            TreeView tree = Tree(out view);
-            AddRow(view, "Еда");
-            tree.SelectedNode = tree.Nodes[0];
-            AddRow(view, "Хлеб");
+            TreeView tree = FoodAndBread();
             Assert.Equal((long)Category("Еда")["ID"], (long)Category("Хлеб")["ParentID"]);
 
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
@@ -70,11 +77,7 @@ namespace ExpensesBook.Tests
         [Fact]
         public void ItemIsNotMovedUnderItselfOrItsChild()
         {
-            expbDataViewControl view;
-            TreeView tree = Tree(out view);
-            AddRow(view, "Еда");
-            tree.SelectedNode = tree.Nodes[0];
-            AddRow(view, "Хлеб");
+            TreeView tree = FoodAndBread();
             tree.SelectedNode = tree.Nodes[0];
             ToolStripMenuItem moveTo = (ToolStripMenuItem)tree.ContextMenuStrip.Items["tsAdd"];
             ToolStripItem under = ((ToolStripMenuItem)moveTo.DropDownItems["c" + Category("Еда")["ID"]]).DropDownItems[0];
