@@ -101,17 +101,17 @@ namespace expensesbook
 
         public void AddNew()
         {
-            isNew = true;
-            foreach (DictionaryEntry field in fields)
-            {
-                SetFieldValue((Control)field.Value, row[(string)field.Key]);
-            }
-            this.ShowDialog();
+            ShowRow(true);
         }
 
         public void Edit()
         {
-            isNew = false;
+            ShowRow(false);
+        }
+
+        private void ShowRow(bool newRow)
+        {
+            isNew = newRow;
             foreach (DictionaryEntry field in fields)
             {
                 SetFieldValue((Control)field.Value, row[(string)field.Key]);
