@@ -8,16 +8,14 @@ namespace Common
 	/// </summary>
 	public class Search
 	{
-		public static string SearchPrice(string text)
+		public static void SearchPrice(string text)
 		{
-			return SearchAll(text + " цена");
+			SearchAll(text + " цена");
 		}
 
-		public static string SearchAll(string text)
+		public static void SearchAll(string text)
 		{
-			string address = Params.SearchAddress + Uri.EscapeDataString(text);
-			Process.Start(address);
-			return address;
+			Process.Start(Params.SearchAddress + Uri.EscapeDataString(text));
 		}
 	}
 }
