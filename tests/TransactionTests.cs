@@ -1,7 +1,10 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using expensesbook;
+using ExpensesBook.Forms;
 using Xunit;
 
 namespace ExpensesBook.Tests
@@ -72,16 +75,31 @@ namespace ExpensesBook.Tests
             Assert.Equal(0, ui.Table("Transactions").Rows.Count);
         }
 
-        [Fact]
-        public void ChosenAccountFiltersTheTransactionsAndIsRemembered()
+        private void AddCard()
         {
-            Settings settings = new Settings(ui.File);
             DataExpb accounts = new DataExpb();
             accounts.Open("vAccounts", "Accounts", ui.File);
             DataRow card = accounts.Table.NewRow();
             card["Name"] = "Карта";
             accounts.Table.Rows.Add(card);
             accounts.Save();
+        }
+
+        /// <summary>File menu: the database chosen in the select window is opened in the main window</summary>
+        private void OpenBase(string file)
+        {
+            ToolStripMenuItem menu = (ToolStripMenuItem)ui.Find<MenuStrip>(ui.Main, "menuStrip1").Items["fileMenu"];
+            Ui.Answer("DatabaseSelectForm", f =>
+            {
+                typeof(DatabaseSelectForm).GetField("selectedBase", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, file);
+                f.DialogResult = DialogResult.OK;
+            }, () => menu.DropDownItems["createDBToolStripMenuItem"].PerformClick());
+        }
+
+        [Fact]
+        public void ChosenAccountFiltersTheTransactionsAndIsRemembered()
+        {
+            AddCard();
             AddTransaction("Хлеб", "-45.5");
 
             ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Main, "toolStrip1").Items["toolStripBaseComboBox"];
@@ -91,6 +109,30 @@ namespace ExpensesBook.Tests
             Assert.Equal(2L, new Settings(ui.File).GetInt64("Account"));
             combo.ComboBox.SelectedValue = 1L;
             Assert.Equal(1, grid.Rows.Count);
+        }
+
+        [Fact]
+        public void ChosenAccountIsKeptWhenACurrencyIsAddedAndAnotherBaseIsOpened()
+        {
+            AddCard();
+            ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Start(), "toolStrip1").Items["toolStripBaseComboBox"];
+            combo.ComboBox.SelectedValue = 2L;
+            Ui.Answer("InputRowDialog", f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = "USD";
+                ((Button)f.AcceptButton).PerformClick();
+            }, () => ui.Click(ui.Find<Control>(ui.Main, "dataGridViewCurrency"), "tsbAdd"));
+            Control view = ui.Find<Control>(ui.Main, "dataGridViewLastTransaction");
+            Ui.Answer("frmTransactionRowEditor", f => Edit(f, "Хлеб", "-45.5"), () => ui.Click(view, "tsbAdd"));
+            Assert.Equal("Карта", ui.Table("vTransactions").Rows[0]["AccountName"]);
+
+            using (Ui other = new Ui())
+            {
+                OpenBase(other.File);
+                OpenBase(ui.File);
+            }
+            Assert.Equal(2L, combo.ComboBox.SelectedValue);
+            Assert.Equal(2L, new Settings(ui.File).GetInt64("Account"));
         }
     }
 }

@@ -426,6 +426,7 @@ namespace ExpensesBook.Forms
 			editor.ComboBoxAccounts.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
 			editor.ComboBoxAccounts.ValueMember = StringDecoder.Decode("K\u0145");
 			ToolStripBaseComboBoxSelectedIndexChanged(this, new EventArgs());
+			editor.ComboBoxAccounts.SelectedValue = toolStripBaseComboBox.ComboBox.SelectedValue;
 			return editor;
 		}
 		
@@ -576,6 +577,7 @@ namespace ExpensesBook.Forms
 			{
 				BalanceDialog frm = new BalanceDialog(dataAccounts, dataCurrency, dataCategory, dataProject, dataTransactions);
 				frm.ShowDialog();
+				frm.Dispose();
 			}
 			catch
 			{
@@ -592,6 +594,7 @@ namespace ExpensesBook.Forms
 				settings.SetBool("start", false);
 				settings.Save(); 
 				setings = new Settings(settings.GetString("dataBase"));
+				dataTransactions = null;
 				init();
             }
         }
