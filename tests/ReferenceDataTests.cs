@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using expensesbook;
 using Xunit;
@@ -16,17 +15,6 @@ namespace ExpensesBook.Tests
             ui.Dispose();
         }
 
-        private static void Fill(Form dialog, string name)
-        {
-            dialog.Controls.OfType<TextBox>().First().Text = name;
-            ((Button)dialog.AcceptButton).PerformClick();
-        }
-
-        private void AddRow(Control view, string name)
-        {
-            Ui.Answer("InputRowDialog", f => Fill(f, name), () => ui.Click(view, "tsbAdd"));
-        }
-
         private DataRow Category(string name)
         {
             return ui.Table("Categories").Select("Name = '" + name + "'")[0];
@@ -37,9 +25,9 @@ namespace ExpensesBook.Tests
         {
             expbDataViewControl view;
             TreeView tree = Tree(out view);
-            AddRow(view, "Еда");
+            ui.AddRow(view, "Еда");
             tree.SelectedNode = tree.Nodes[0];
-            AddRow(view, "Хлеб");
+            ui.AddRow(view, "Хлеб");
             return tree;
         }
 
@@ -55,7 +43,7 @@ namespace ExpensesBook.Tests
         [Fact]
         public void AccountAddedInTheRowDialogIsSavedAndOffered()
         {
-            AddRow(ui.Find<Control>(ui.Start(), "dataGridViewAccounts"), "Карта");
+            ui.AddRow(ui.Find<Control>(ui.Start(), "dataGridViewAccounts"), "Карта");
             Assert.Single(ui.Table("Accounts").Select("Name = 'Карта'"));
             ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Main, "toolStrip1").Items["toolStripBaseComboBox"];
             Assert.Equal(2, combo.Items.Count);
@@ -92,8 +80,8 @@ namespace ExpensesBook.Tests
         {
             expbDataViewControl view;
             TreeView tree = Tree(out view);
-            AddRow(view, "Еда");
-            AddRow(view, "Транспорт");
+            ui.AddRow(view, "Еда");
+            ui.AddRow(view, "Транспорт");
             ((ToolStripTextBox)ui.Find<ToolStrip>(view, "tsTop").Items["tstbSearch"]).Text = "Тран";
             Assert.Equal("Транспорт", view.AbstractDataView.currenRow["Name"]);
         }

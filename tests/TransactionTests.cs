@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using expensesbook;
@@ -117,11 +116,7 @@ namespace ExpensesBook.Tests
             AddCard();
             ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Start(), "toolStrip1").Items["toolStripBaseComboBox"];
             combo.ComboBox.SelectedValue = 2L;
-            Ui.Answer("InputRowDialog", f =>
-            {
-                f.Controls.OfType<TextBox>().First().Text = "USD";
-                ((Button)f.AcceptButton).PerformClick();
-            }, () => ui.Click(ui.Find<Control>(ui.Main, "dataGridViewCurrency"), "tsbAdd"));
+            ui.AddRow(ui.Find<Control>(ui.Main, "dataGridViewCurrency"), "USD");
             Control view = ui.Find<Control>(ui.Main, "dataGridViewLastTransaction");
             Ui.Answer("frmTransactionRowEditor", f => Edit(f, "Хлеб", "-45.5"), () => ui.Click(view, "tsbAdd"));
             Assert.Equal("Карта", ui.Table("vTransactions").Rows[0]["AccountName"]);

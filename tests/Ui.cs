@@ -62,6 +62,16 @@ namespace ExpensesBook.Tests
             Find<ToolStrip>(view, "tsTop").Items[button].PerformClick();
         }
 
+        /// <summary>Adds a row named name in the row dialog of a data view.</summary>
+        public void AddRow(Control view, string name)
+        {
+            Answer("InputRowDialog", f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = name;
+                ((Button)f.AcceptButton).PerformClick();
+            }, () => Click(view, "tsbAdd"));
+        }
+
         /// <summary>Runs act on the first dialog of type T that shows while start runs.</summary>
         public static void Answer(string formType, Action<Form> act, Action start)
         {
