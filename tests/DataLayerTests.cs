@@ -69,6 +69,13 @@ namespace ExpensesBook.Tests
         }
 
         [Fact]
+        public void EncryptedTextKeepsItsLineBreaks()
+        {
+            Crypt crypt = new Crypt();
+            Assert.Equal("пароль\nвторая строка", crypt.DecryptData(crypt.CryptData("пароль\nвторая строка")));
+        }
+
+        [Fact]
         public void MissingFileIsReportedAndNotOpened()
         {
             ExpbErrorEventArgs error = null;

@@ -48,7 +48,7 @@ namespace expensesbook
 
             CryptoStream cs = new CryptoStream(str, alg.CreateEncryptor(IV, KEY), CryptoStreamMode.Write);
             StreamWriter sw = new StreamWriter(cs);
-            sw.WriteLine(text);
+            sw.Write(text);
             sw.Close();
 
             cs.Close();
@@ -66,7 +66,7 @@ namespace expensesbook
 
             CryptoStream cs = new CryptoStream(str, alg.CreateDecryptor(IV, KEY), CryptoStreamMode.Read);
             StreamReader sr = new StreamReader(cs);
-            string text = sr.ReadLine();
+            string text = sr.ReadToEnd();
             sr.Close();
 
             cs.Close();

@@ -70,7 +70,7 @@ namespace expensesbook
         private string COMMAND_DELETE;
         private SQLiteParameter[] m_params;
         private string PK_name;
-        protected byte[] encryptedPassword = new byte[] { 0x05, 0x3D, 0xC2, 0xA5, 0x56, 0xDB, 0x2E, 0x33 };
+        protected byte[] encryptedPassword = new byte[] { 0xAD, 0xC3, 0x74, 0x6C, 0x3D, 0xB9, 0xBC, 0xC3 };
 
         private string m_start_filter;
         private string m_filter;
@@ -527,7 +527,10 @@ namespace expensesbook
                 }
                 try
                 {
-                    reader.Close();
+                    if (reader != null)
+                    {
+                        reader.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -660,6 +663,8 @@ namespace expensesbook
         {
             OnMessageSend += new MessageSend(DataExpbReportQuery_OnMessageSend);
             OnErrorOccured += new ErrorOccured(DataExpbReportQuery_OnErrorOccured);
+            // errors of the base class (Filter, Save, Close) go to the subscribers of this class too
+            base.OnErrorOccured += delegate(object sender, ExpbErrorEventArgs e) { OnErrorOccured(sender, e); };
         }
 
         void DataExpbReportQuery_OnErrorOccured(object sender, ExpbErrorEventArgs e)

@@ -64,10 +64,12 @@ namespace expensesbook
         }
         public DataTable GetTableSample(string tableName)
         {
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(StringDecoder.Decode("\u005c\u014b\u0241\u0349\u0448\u055e\u0629\u0722\u0827\u0940\u0a57\u0b4b\u0c4e\u0d22\u0e5a") + tableName + StringDecoder.Decode("T\u0128\u024b\u034f\u0448\u054d\u0657\u0722\u0831"), CONN);
-            DataSet dataSet = new DataSet();
-            adapter.Fill(dataSet, tableName);
-            return dataSet.Tables[tableName];
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(StringDecoder.Decode("\u005c\u014b\u0241\u0349\u0448\u055e\u0629\u0722\u0827\u0940\u0a57\u0b4b\u0c4e\u0d22\u0e5a") + tableName + StringDecoder.Decode("T\u0128\u024b\u034f\u0448\u054d\u0657\u0722\u0831"), CONN))
+            {
+                DataSet dataSet = new DataSet();
+                adapter.Fill(dataSet, tableName);
+                return dataSet.Tables[tableName];
+            }
         }
         #endregion
 
