@@ -61,14 +61,14 @@ namespace ExpensesBook.Tests
             return Ui.Boxes(() => Field<Button>(dialog, "btn_import").PerformClick(), answers);
         }
 
-        private void InDialog(Action<Form> act)
+        private void InDialog(Action<Form> act, string table = "Expenses")
         {
             ui.Start();
             ToolStripMenuItem file = (ToolStripMenuItem)ui.Find<MenuStrip>(ui.Main, "menuStrip1").Items["fileMenu"];
             Ui.Answer("BalanceDialog", dialog =>
             {
                 Field<TextBox>(dialog, "txt_mdb_location").Text = source;
-                Field<TextBox>(dialog, "txt_mdb_general").Text = "Expenses";
+                Field<TextBox>(dialog, "txt_mdb_general").Text = table;
                 Field<Button>(dialog, "btn_read_mdb").PerformClick();
                 act(dialog);
                 dialog.Close();
@@ -104,6 +104,37 @@ namespace ExpensesBook.Tests
             DataTable categories = ui.Table("Categories");
             long food = (long)categories.Select("Name = 'Еда'")[0]["ID"];
             Assert.Equal(food, (long)categories.Select("Name = 'Еда:Фрукты'")[0]["ParentID"]);
+        }
+
+        [Fact]
+        public void WholeSumsAnotherSeparatorAndUnassignedColumnsAreImported()
+        {
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + source))
+            {
+                connection.Open();
+                new SQLiteCommand("CREATE TABLE Whole (Supplier TEXT, Day DATETIME, Concept TEXT, Amount INTEGER, Sub TEXT); "
+                    + "INSERT INTO Whole SELECT Supplier, Day, Concept, CAST(Amount AS INTEGER), replace(Sub, ':', '/') FROM Expenses", connection).ExecuteNonQuery();
+            }
+            string[] info = null;
+            InDialog(dialog =>
+            {
+                Assign(dialog, "Supplier", "btn_assign_proveedor");
+                Assign(dialog, "Day", "btn_assign_fecha");
+                Assign(dialog, "Concept", "btn_assign_concepto");
+                Assign(dialog, "Amount", "btn_assign_importe");
+                Assign(dialog, "Sub", "btn_assign_subcategoria");
+                Field<TextBox>(dialog, "txt_separator").Text = "/";
+                Import(dialog, DialogResult.Yes, DialogResult.OK);
+                info = Field<ListBox>(dialog, "lst_info").Items.Cast<string>().ToArray();
+            }, "Whole");
+            Assert.Single(info, i => i.StartsWith("Неверная сумма"));
+            DataTable transactions = ui.Table("vTransactions");
+            Assert.Equal(4, transactions.Rows.Count);
+            DataRow apples = transactions.Select("Description = 'Яблоки'")[0];
+            Assert.Equal(-10.0, (double)apples["Total"]);
+            Assert.Equal("Еда/Фрукты", apples["CategoryName"]);
+            DataTable categories = ui.Table("Categories");
+            Assert.Equal((long)categories.Select("Name = 'Еда'")[0]["ID"], (long)categories.Select("Name = 'Еда/Фрукты'")[0]["ParentID"]);
         }
 
         [Fact]

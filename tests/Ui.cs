@@ -127,10 +127,17 @@ namespace ExpensesBook.Tests
             return captions;
         }
 
-        /// <summary>Presses the button of a message box that gives this result; returns its caption.</summary>
+        /// <summary>Presses the button of a message box that gives this result (a box without one is
+        /// closed, so that the test fails on what follows); returns its caption.</summary>
         public static string Press(Form box, DialogResult result)
         {
-            box.Controls.OfType<Button>().First(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString()).PerformClick();
+            Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == result || b.Text.Replace("&", "") == result.ToString());
+            if (button == null)
+            {
+                box.Close();
+                return null;
+            }
+            button.PerformClick();
             return box.Text;
         }
 

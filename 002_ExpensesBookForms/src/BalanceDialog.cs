@@ -108,7 +108,11 @@ namespace ExpensesBook.Forms
 					string connectionString;
 					// GENERATES THE CONNECTION STRING
 					connectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + txt_mdb_location.Text + "";
-				    // Creates the OleDb Connection
+				    // Closes the connection of an earlier read and creates the OleDb Connection
+					if(dbCon != null)
+					{
+						dbCon.Close();
+					}
 					dbCon = new OleDbConnection();
 					// Gives the specified connection string to the OleDb connection
 					dbCon.ConnectionString = connectionString;
@@ -315,29 +319,38 @@ namespace ExpensesBook.Forms
 		 		dt_mdb_proveedores = dataSet.Tables[StringDecoder.Decode("z\u017d\u0277\u0376\u0469\u056d\u0666\u0770\u0872")];
 		 		lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("D\u0142\u024d\u0355\u045a\u055d\u0657\u0756\u0849\u094d\u0a46\u0b50\u0c52")) + dt_mdb_proveedores.Rows.Count);
 		 		
-		 		lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("K\u0143\u0249\u0350\u044c\u0543\u0657\u075f\u0843\u094a\u0a51\u0b5e\u0c59\u0d49\u0e49\u0f48\u105c\u1142\u1241\u134a\u1456\u154a\u1647\u1752"));
-		 		Application.DoEvents();
-		 		dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_gasto_subcategoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
-		 		dataSet = new DataSet();
-		 		dataAdapter.Fill(dataSet, StringDecoder.Decode("p\u016c\u0263\u0377\u047f\u0563\u066a\u0751\u087e\u0979\u0a69\u0b69\u0c68\u0d7c\u0e62\u0f61\u106a\u1176\u126a\u1367\u1472"));
-		 		dt_mdb_gastos = dataSet.Tables[StringDecoder.Decode("p\u016c\u0263\u0377\u047f\u0563\u066a\u0751\u087e\u0979\u0a69\u0b69\u0c68\u0d7c\u0e62\u0f61\u106a\u1176\u126a\u1367\u1472")];
-		 		lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("P\u0156\u0251\u0349\u0450\u054c\u0643\u0757\u085f\u0943\u0a4a\u0b51\u0c5e\u0d59\u0e49\u0f49\u1048\u115c\u1242\u1341\u144a\u1556\u164a\u1747\u1852")) + Count_items(dt_mdb_gastos));
+		 		if(txt_col_name_gasto_subcategoria.Text != StringDecoder.Decode(""))
+		 		{
+		 			lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("K\u0143\u0249\u0350\u044c\u0543\u0657\u075f\u0843\u094a\u0a51\u0b5e\u0c59\u0d49\u0e49\u0f48\u105c\u1142\u1241\u134a\u1456\u154a\u1647\u1752"));
+		 			Application.DoEvents();
+		 			dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_gasto_subcategoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
+		 			dataSet = new DataSet();
+		 			dataAdapter.Fill(dataSet, StringDecoder.Decode("p\u016c\u0263\u0377\u047f\u0563\u066a\u0751\u087e\u0979\u0a69\u0b69\u0c68\u0d7c\u0e62\u0f61\u106a\u1176\u126a\u1367\u1472"));
+		 			dt_mdb_gastos = dataSet.Tables[StringDecoder.Decode("p\u016c\u0263\u0377\u047f\u0563\u066a\u0751\u087e\u0979\u0a69\u0b69\u0c68\u0d7c\u0e62\u0f61\u106a\u1176\u126a\u1367\u1472")];
+		 			lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("P\u0156\u0251\u0349\u0450\u054c\u0643\u0757\u085f\u0943\u0a4a\u0b51\u0c5e\u0d59\u0e49\u0f49\u1048\u115c\u1242\u1341\u144a\u1556\u164a\u1747\u1852")) + Count_items(dt_mdb_gastos));
+		 		}
 		 		
-		 		lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("C\u015b\u0251\u035e\u0459\u0549\u0649\u0748\u085c\u0942\u0a41\u0b4a\u0c56\u0d4a\u0e47\u0f52"));
-		 		Application.DoEvents();
-		 		dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_subcategoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
-		 		dataSet = new DataSet();
-		 		dataAdapter.Fill(dataSet, StringDecoder.Decode("~\u0179\u0269\u0369\u0468\u057c\u0662\u0761\u086a\u0976\u0a6a\u0b67\u0c72"));
-		 		dt_mdb_subcategorias = dataSet.Tables[StringDecoder.Decode("~\u0179\u0269\u0369\u0468\u057c\u0662\u0761\u086a\u0976\u0a6a\u0b67\u0c72")];
-		 		lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("X\u015e\u0249\u0351\u045e\u0559\u0649\u0749\u0848\u095c\u0a42\u0b41\u0c4a\u0d56\u0e4a\u0f47\u1052")) + Count_items(dt_mdb_subcategorias));
+		 		if(txt_col_name_subcategoria.Text != StringDecoder.Decode(""))
+		 		{
+		 			lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("C\u015b\u0251\u035e\u0459\u0549\u0649\u0748\u085c\u0942\u0a41\u0b4a\u0c56\u0d4a\u0e47\u0f52"));
+		 			Application.DoEvents();
+		 			dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_subcategoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
+		 			dataSet = new DataSet();
+		 			dataAdapter.Fill(dataSet, StringDecoder.Decode("~\u0179\u0269\u0369\u0468\u057c\u0662\u0761\u086a\u0976\u0a6a\u0b67\u0c72"));
+		 			dt_mdb_subcategorias = dataSet.Tables[StringDecoder.Decode("~\u0179\u0269\u0369\u0468\u057c\u0662\u0761\u086a\u0976\u0a6a\u0b67\u0c72")];
+		 			lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("X\u015e\u0249\u0351\u045e\u0559\u0649\u0749\u0848\u095c\u0a42\u0b41\u0c4a\u0d56\u0e4a\u0f47\u1052")) + Count_items(dt_mdb_subcategorias));
+		 		}
 		 		
-		 		lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("^\u0158\u0254\u0349\u0448\u055c\u0642\u0741\u084a\u0956\u0a4a\u0b47\u0c52"));
-		 		Application.DoEvents();
-		 		dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_categoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
-		 		dataSet = new DataSet();
-		 		dataAdapter.Fill(dataSet, StringDecoder.Decode("i\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972"));
-		 		dt_mdb_categorias = dataSet.Tables[StringDecoder.Decode("i\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972")];
-		 		lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("G\u0143\u024a\u0354\u0449\u0548\u065c\u0742\u0841\u094a\u0a56\u0b4a\u0c47\u0d52")) + dt_mdb_categorias.Rows.Count);
+		 		if(txt_col_name_categoria.Text != StringDecoder.Decode(""))
+		 		{
+		 			lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("^\u0158\u0254\u0349\u0448\u055c\u0642\u0741\u084a\u0956\u0a4a\u0b47\u0c52"));
+		 			Application.DoEvents();
+		 			dataAdapter = new OleDbDataAdapter(StringDecoder.Decode("B\u0155\u0243\u034b\u044e\u0558\u062b\u074e\u0840\u095b\u0a53\u0b4f\u0c4b\u0d47\u0e57\u0f22\u105a") + txt_col_name_categoria.Text + StringDecoder.Decode("U\u0127\u0240\u0357\u044b\u054e\u0622\u075a") + txt_mdb_general.Text + StringDecoder.Decode("\\"), dbCon);
+		 			dataSet = new DataSet();
+		 			dataAdapter.Fill(dataSet, StringDecoder.Decode("i\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972"));
+		 			dt_mdb_categorias = dataSet.Tables[StringDecoder.Decode("i\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972")];
+		 			lst_info.Items.Add(res_man.GetString(StringDecoder.Decode("G\u0143\u024a\u0354\u0449\u0548\u065c\u0742\u0841\u094a\u0a56\u0b4a\u0c47\u0d52")) + dt_mdb_categorias.Rows.Count);
+		 		}
 		 		lst_info.Items.Add(StringDecoder.Decode(""));
 		 		
 		 		int con_error = 0;
@@ -356,7 +369,7 @@ namespace ExpensesBook.Forms
 		            	
 		           	try
 		           	{	// If cantidad cell is not a number it will generate an error
-		           		double importe = (double)dt_mdb_general.Rows[i][txt_col_name_importe_g.Text];
+		           		double importe = Convert.ToDouble(dt_mdb_general.Rows[i][txt_col_name_importe_g.Text]);
 		           	}
 		           	catch
 		           	{
@@ -421,10 +434,13 @@ namespace ExpensesBook.Forms
 		 	Procesa_Filtra_MDB(dt_mdb_proveedores, dt_db_proveedores.Table, txt_col_name_proveedor.Text, StringDecoder.Decode("Jłɏ\u0344"));
 		 	dt_db_proveedores.Save();
 		 	
-		 	lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("B\u0144\u0250\u034f\u0449\u0548\u0654\u0749\u0848\u095c\u0a42\u0b41\u0c4a\u0d56\u0e4a\u0f47\u1052"));
-		 	Application.DoEvents();
-		 	Procesa_Filtra_MDB(dt_mdb_categorias, dt_db_categorias.Table, txt_col_name_categoria.Text, StringDecoder.Decode("Jłɏ\u0344"));
-		 	dt_db_categorias.Save();
+		 	if(txt_col_name_categoria.Text != StringDecoder.Decode(""))
+		 	{
+		 		lbl_processdata.Text = res_man.GetString(StringDecoder.Decode("B\u0144\u0250\u034f\u0449\u0548\u0654\u0749\u0848\u095c\u0a42\u0b41\u0c4a\u0d56\u0e4a\u0f47\u1052"));
+		 		Application.DoEvents();
+		 		Procesa_Filtra_MDB(dt_mdb_categorias, dt_db_categorias.Table, txt_col_name_categoria.Text, StringDecoder.Decode("Jłɏ\u0344"));
+		 		dt_db_categorias.Save();
+		 	}
 		 	
 		 	if(txt_col_name_subcategoria.Text != StringDecoder.Decode(""))
 		 	{
@@ -513,7 +529,7 @@ namespace ExpensesBook.Forms
 		    				{
 		    					if(path != StringDecoder.Decode(""))
 		    					{
-		    						path += StringDecoder.Decode(";");
+		    						path += txt_separator.Text;
 		    					}
 		    					path += levels[j];
 		    				}
@@ -565,7 +581,16 @@ namespace ExpensesBook.Forms
 				progressBar1.Value = i;
 				Application.DoEvents();
 				// the rows listed as bad by Import_data are left out
-				if(!(dt_mdb_general.Rows[i][txt_col_name_importe_g.Text] is double) || !(dt_mdb_general.Rows[i][txt_col_name_fecha_g.Text] is DateTime))
+				double importe;
+				try
+				{
+					importe = Convert.ToDouble(dt_mdb_general.Rows[i][txt_col_name_importe_g.Text]);
+				}
+				catch
+				{
+					continue;
+				}
+				if(!(dt_mdb_general.Rows[i][txt_col_name_fecha_g.Text] is DateTime))
 				{
 					continue;
 				}
@@ -605,7 +630,7 @@ namespace ExpensesBook.Forms
 				newrow[StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675")] = gasto_subcategoria_id;
 				newrow[StringDecoder.Decode("B\u014e\u0256\u034b\u0472\u0574\u0677\u0761\u086d\u0961\u0a78")] = categoria_id;
 				newrow[StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675")] = proveedor_id;
-				newrow[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")] = (double)dt_mdb_general.Rows[i][txt_col_name_importe_g.Text];
+				newrow[StringDecoder.Decode("Q\u016b\u0277\u0363\u046d")] = importe;
 				dt_db_general.Table.Rows.Add(newrow);
 			}
 			

@@ -215,12 +215,14 @@ namespace ExpensesBook.Forms
 			linkGroup = new linkData(treeViewGroup, dataGroup);
 			linkGroup.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
 			linkGroup.InitLink();
+			treeViewGroup.OnCurrentRowChanged -= new expbAbstractDataView.CurrentRowChanged(GroupCurrentRowChanged);
 			treeViewGroup.OnCurrentRowChanged += new expbAbstractDataView.CurrentRowChanged(GroupCurrentRowChanged);
 			
 			dataGridViewReport.AbstractDataView = new expbDataGridView();
 			dataReport = new DataExpb(dataGroup.CONN);
 			dataReport.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataReport.Table = dataTransactions.Table;
+			dataGridViewReport.OnFilterChanged -= new expbDataViewControl.FilterChanged(ReportFilterChanged);
 			dataGridViewReport.OnFilterChanged += new expbDataViewControl.FilterChanged(ReportFilterChanged);
 			linkReport = new linkData(dataGridViewReport, dataReport);
 			linkReport.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
@@ -269,6 +271,7 @@ namespace ExpensesBook.Forms
 			
 			dataGridViewReport1.Visible = false;
 			
+			selectors.Clear();
 			RowSelectorAdapter projectSelector = new RowSelectorAdapter();
 			projectSelector.Bind(dataProject, StringDecoder.Decode("W\u0174\u026a\u036e\u0466\u0561\u0675"));
 			selectors.Add(projectSelector);
@@ -302,6 +305,7 @@ namespace ExpensesBook.Forms
 			int width = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Width - 1;
 			int height = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Height - 1;
 			e.Graphics.FillRectangle(brush, e.CellBounds.Left, e.CellBounds.Top, width, height);
+			brush.Dispose();
 			e.Graphics.DrawImage(imageList1.Images[StringDecoder.Decode("h\u016a\u026c\u036a")], e.CellBounds.Left + 3, e.CellBounds.Top + 3);
 			e.Handled = true;
 		}
@@ -309,6 +313,10 @@ namespace ExpensesBook.Forms
 		private void initBalance()
 		{
 			treeViewAccounts.AbstractDataView = new expbDataGridView();
+			if (dataBalance != null)
+			{
+				dataBalance.Close();
+			}
 			dataBalance = new DataExpb();
 			dataBalance.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataBalance.Open(StringDecoder.Decode("~\u0145\u0267\u0369\u0465\u056d\u0661\u0764"), StringDecoder.Decode("~\u0145\u0267\u0369\u0465\u056d\u0661\u0764"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
@@ -403,6 +411,11 @@ namespace ExpensesBook.Forms
 		private ExpbTransactionRowEditor createTransactionEditor()
 		{
 			ExpbTransactionRowEditor editor = new ExpbTransactionRowEditor();
+			if (dataEditorCategory != null)
+			{
+				dataEditorCategory.Close();
+				dataEditorProject.Close();
+			}
 			dataEditorCategory = new DataExpb();
 			dataEditorCategory.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
 			dataEditorCategory.Open(StringDecoder.Decode("}\u0149\u0268\u037c\u0462\u0561\u066a\u0776\u086a\u0967\u0a72"), StringDecoder.Decode("I\u0168\u027c\u0362\u0461\u056a\u0676\u076a\u0867\u0972"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
@@ -579,8 +592,9 @@ namespace ExpensesBook.Forms
 				frm.ShowDialog();
 				frm.Dispose();
 			}
-			catch
+			catch (Exception ex)
 			{
+				DataErrorOccured(this, new ExpbErrorEventArgs(ex));
 			}
         } 
 		
@@ -594,15 +608,23 @@ namespace ExpensesBook.Forms
 				settings.SetBool("start", false);
 				settings.Save(); 
 				setings = new Settings(settings.GetString("dataBase"));
+				dataAccounts.Close();
+				dataCategory.Close();
+				dataProject.Close();
+				dataCurrency.Close();
+				dataTransactions.Close();
+				dataGroup.Close();
 				dataTransactions = null;
 				init();
             }
+			frm.Dispose();
         }
 		
 		private void aboutUsToolStripMenuItem_Click(object sender, EventArgs e)
         {
 			AboutForm frm = new AboutForm();
 			frm.ShowDialog();
+			frm.Dispose();
         }  
 		
 		private void HowToToolStripMenuItem_Click(object sender, EventArgs e)

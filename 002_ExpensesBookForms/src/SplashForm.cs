@@ -51,6 +51,7 @@ namespace ExpensesBook.Forms
             {
                 bBaseExist = true;
                 oSettings = new Settings();
+                oSettings.OnErrorOccured += new expensesbook.DataExpb.ErrorOccured(oSettings_OnErrorOccured);
 
                 bool blCreated = oSettings.GetBool(CommonData.S_BD_CREATED);
                 if (blCreated)
@@ -87,6 +88,7 @@ namespace ExpensesBook.Forms
                     bWaitFile = true;
                 }
             }
+            oFrm.Dispose();
         }
 
         private void frmLoad_Load(object sender, EventArgs e)
