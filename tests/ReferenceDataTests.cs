@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 using expensesbook;
 using Xunit;
@@ -40,13 +41,46 @@ namespace ExpensesBook.Tests
             return (TreeView)view.AbstractDataView.DisplayDataControl;
         }
 
-        [Fact]
-        public void AccountAddedInTheRowDialogIsSavedAndOffered()
+        /// <summary>Changes the display settings of a table in the database before the start</summary>
+        private void TableSettings(string table, string values)
         {
-            ui.AddRow(ui.Find<Control>(ui.Start(), "dataGridViewAccounts"), "Карта");
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + ui.File))
+            {
+                connection.Open();
+                new SQLiteCommand("UPDATE TableSettings SET " + values + " WHERE Name = '" + table + "'", connection).ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void AccountAddedInTheRowDialogIsSavedOnceAndOffered()
+        {
+            expbDataViewControl view = ui.Find<expbDataViewControl>(ui.Start(), "dataGridViewAccounts");
+            int changes = 0;
+            view.OnDataChanged += (s, e) => changes++;
+            ui.AddRow(view, "Карта");
+            ui.AddRow(view, "Вклад");
+            Assert.Equal(2, changes);
             Assert.Single(ui.Table("Accounts").Select("Name = 'Карта'"));
             ToolStripComboBox combo = (ToolStripComboBox)ui.Find<ToolStrip>(ui.Main, "toolStrip1").Items["toolStripBaseComboBox"];
-            Assert.Equal(2, combo.Items.Count);
+            Assert.Equal(3, combo.Items.Count);
+        }
+
+        [Fact]
+        public void ButtonsAndTreeMenuFollowTheTableSettings()
+        {
+            TableSettings("vAccounts", "AddRows = 1, EditRows = 0, DeleteRows = 0");
+            TableSettings("vCategories", "ParentCanSubAdd = 0, ChildCanAdd = 0, ParentTableName = 0, ParentHasChildren = 1, ParentCanEdit = 0, ParentCanDelete = 0");
+            expbDataViewControl view;
+            TreeView tree = Tree(out view);
+            ToolStrip accounts = ui.Find<ToolStrip>(ui.Find<Control>(ui.Main, "dataGridViewAccounts"), "tsTop");
+            Assert.True(accounts.Items["tsbAdd"].Available);
+            Assert.False(accounts.Items["tsbEdit"].Available);
+            Assert.False(accounts.Items["tsbDelete"].Available);
+
+            ui.AddRow(view, "Еда");
+            Assert.NotNull(tree.Nodes[0].ContextMenuStrip);
+            Assert.False(tree.ContextMenuStrip.Items["ctsEdit"].Available);
+            Assert.False(tree.ContextMenuStrip.Items["ctsDelete"].Available);
         }
 
         [Fact]

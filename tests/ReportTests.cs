@@ -90,6 +90,7 @@ namespace ExpensesBook.Tests
             Assert.Equal(-280.0, Total(grid, "Транспорт"));
             Chart chart = ReportChart();
             Assert.Equal(2, chart.Series.Count);
+            Assert.Equal("(Еда)", chart.Series[0].Name);
             Assert.Equal(-170.0, chart.Series[0].Points.Single().YValue);
         }
 

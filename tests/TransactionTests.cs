@@ -43,13 +43,20 @@ namespace ExpensesBook.Tests
         }
 
         [Fact]
-        public void EditedTransactionIsSaved()
+        public void EditedTransactionIsSavedAndKeepsItsAccount()
         {
+            AddCard();
             Control view = AddTransaction("Хлеб", "-45.5");
+            Ui.Answer("frmTransactionRowEditor", f =>
+            {
+                ui.Find<ComboBox>(f, "comboBoxAccounts").SelectedValue = 2L;
+                ui.Find<Button>(f, "btnCancel").PerformClick();
+            }, () => ui.Click(view, "tsbEdit"));
             Ui.Answer("frmTransactionRowEditor", f => Edit(f, "Молоко", "-80"), () => ui.Click(view, "tsbEdit"));
             DataRow row = ui.Table("Transactions").Rows[0];
             Assert.Equal("Молоко", row["Description"]);
             Assert.Equal(-80.0, (double)row["Total"]);
+            Assert.Equal(1L, (long)row["Account"]);
         }
 
         [Fact]

@@ -89,6 +89,7 @@ namespace expensesbook
             obj.textBoxDescription.Text = dr["Description"].ToString();
             obj.textBoxTotal.Text = dr["Total"].ToString() ;
             obj.comboBoxCurrency.SelectedValue = dr["ID_Currency"];
+            obj.comboBoxAccounts.SelectedValue = dr["Account"];
             obj.dateTimePickerDate.Value = (DateTime)dr["Add_Date"];
             obj.expbDataViewControlCategory.SetCurrentID((int)dr["Category"]);
             obj.expbDataViewControlProject.SetCurrentID((int)dr["Project"]);

@@ -109,18 +109,17 @@ namespace expensesbook
         /// <returns>string title of chart.</returns>
         public string ChartName(string[] columnsValue, string prefix)
         {
-            string result = prefix;
+            string result = prefix + "(";
             for (int i = 0; i < columnsValue.Length; i++)
             {
-                result += columnsValue[i] + ",";
+                if (i > 0)
+                {
+                    result += ", ";
+                }
+                result += columnsValue[i];
             }
 
-            for (int i = 1; i <= columnsValue.Length; i++)
-            {
-                result += "\"";
-            }
-
-            result += "(";
+            result += ")";
             return result;
         }
     }

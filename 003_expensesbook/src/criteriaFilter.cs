@@ -336,6 +336,7 @@ namespace expensesbook
     {
       if (FCRefSelectorWin != null)
       {
+        FCRefSelectorWin.OnRowSelected -= new expbAbstractSelector.RowSelected(FCSlectRowSelected);
         FCRefSelectorWin.OnRowSelected += new expbAbstractSelector.RowSelected(FCSlectRowSelected);
         FCRefSelectorWin.Select();
       }

@@ -622,7 +622,7 @@ namespace expensesbook
                 currentNode.ContextMenuStrip = ctxTreeCatalog;
             }
             else
-                if ((bool)(cFltSettingsView as DataView)[0]["ParentTableName"])
+                if ((bool)(cFltSettingsView as DataView)[0]["ParentHasChildren"])
             {
                 currentNode.ContextMenuStrip = ctxTreeCatalog;
             }
@@ -679,12 +679,10 @@ namespace expensesbook
                 prntItems[i + 2].Tag = cTreeView.Nodes[i].Tag;
                 prntItems[i + 2].Click += new System.EventHandler(this.tsCommonMenuCommonEventHandler);
 
-                if (cTreeView.Nodes[i].Nodes.Count > 0)
-                {
-                    FillSubAddItems(
-                        cTreeView.Nodes[i],
-                        prntItems[i + 2]);
-                }
+                // also for an item without children: the menu follows the filter settings
+                FillSubAddItems(
+                    cTreeView.Nodes[i],
+                    prntItems[i + 2]);
             }
 
             tsAdd.DropDownItems.AddRange(prntItems);

@@ -47,6 +47,7 @@ namespace expensesbook
             OnTableSettingsChanged += new TableSettingsChanged(expbDataViewControl_OnTableSettingsChanged);
             OnColumnsSettingsChanged += new ColumnsSettingsChanged(expbDataViewControl_OnColumnsSettingsChanged);
 
+            OnDataChanged += new DataChanged(expbDataViewControl_OnDataChanged);
             OnDataDeleted += new DataDeleted(expbDataViewControl_OnDataDeleted);
             OnRowSelected += new RowSelected(expbDataViewControl_OnRowSelected);
             OnCurrentRowChanged += new expbAbstractDataView.CurrentRowChanged(expbDataViewControl_OnCurrentRowChanged);
@@ -162,6 +163,10 @@ namespace expensesbook
         }
 
         void expbDataViewControl_OnFilterChanged(object sender, ExpbFilterEventArgs e)
+        {
+        }
+
+        void expbDataViewControl_OnDataChanged(object sender, ExpbMessageEventArgs e)
         {
         }
         #endregion
@@ -339,7 +344,7 @@ namespace expensesbook
                         {
                             this.tsTop.Visible = false;
                         }
-                        if ((bool)dvColumns[0]["AddRows"] == true)
+                        if ((bool)dvColumns[0]["DeleteRows"] == true)
                         {
                             this.tsbDelete.Visible = true;
                         }
@@ -347,7 +352,7 @@ namespace expensesbook
                         {
                             this.tsbDelete.Visible = false;
                         }
-                        if ((bool)dvColumns[0]["EditRows"] == true)
+                        if ((bool)dvColumns[0]["AddRows"] == true)
                         {
                             this.tsbAdd.Visible = true;
                         }
@@ -355,7 +360,7 @@ namespace expensesbook
                         {
                             this.tsbAdd.Visible = false;
                         }
-                        if ((bool)dvColumns[0]["DeleteRows"] == true)
+                        if ((bool)dvColumns[0]["EditRows"] == true)
                         {
                             this.tsbEdit.Enabled = true;
                             this.tsbEdit.Visible = true;
@@ -402,7 +407,9 @@ namespace expensesbook
         {
             this.expbRowEditorField.InitDialog(this.DataViewExpDB.Table, this.expbAbstractDataViewField.dvSet);
             this.expbAbstractDataViewField.CorrectNewRow(this.expbRowEditorField.row, childFlag);
+            this.expbRowEditorField.OnAddOccured -= new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
             this.expbRowEditorField.OnAddOccured += new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
+            this.expbRowEditorField.OnErrorOccured -= new expbAbstractRowEditor.ErrorOccured(expbRowEditorField_OnErrorOccured);
             this.expbRowEditorField.OnErrorOccured += new expbAbstractRowEditor.ErrorOccured(expbRowEditorField_OnErrorOccured);
             this.expbRowEditorField.AddNew();
         }
@@ -441,7 +448,9 @@ namespace expensesbook
             this.expbRowEditorField.InitDialog(this.DataViewExpDB.Table, 
                                 expbAbstractDataViewField.dvSet, 
                                 this.expbAbstractDataViewField.currenRow);
+            this.expbRowEditorField.OnAddOccured -= new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
             this.expbRowEditorField.OnAddOccured += new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
+            this.expbRowEditorField.OnErrorOccured -= new expbAbstractRowEditor.ErrorOccured(expbRowEditorField_OnErrorOccured);
             this.expbRowEditorField.OnErrorOccured += new expbAbstractRowEditor.ErrorOccured(expbRowEditorField_OnErrorOccured);
             this.expbRowEditorField.Edit();
         }

@@ -68,7 +68,7 @@ namespace expensesbook
 			{
 				if (d > 0) lblError.Text = rm.GetString("");
 				else if (d < 0) lblError.Text = rm.GetString("costneg");
-				else lblError.Text = "costnull";
+				else lblError.Text = rm.GetString("costnull");
 			}
 		}
 
