@@ -47,7 +47,9 @@ namespace ExpensesBook.Tests
             using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + ui.File))
             {
                 connection.Open();
-                new SQLiteCommand("UPDATE TableSettings SET " + values + " WHERE Name = '" + table + "'", connection).ExecuteNonQuery();
+                SQLiteCommand update = new SQLiteCommand("UPDATE TableSettings SET " + values + " WHERE Name = @name", connection);
+                update.Parameters.AddWithValue("@name", table);
+                update.ExecuteNonQuery();
             }
         }
 
