@@ -118,6 +118,21 @@ namespace ExpensesBook.Tests
         }
 
         [Fact]
+        public void TransactionAddedAfterAnAccountIsSavedOnTheShownAccount()
+        {
+            ui.AddRow(ui.Find<Control>(ui.Start(), "dataGridViewAccounts"), "Карта");
+            string shown = null;
+            Control view = ui.Find<Control>(ui.Main, "dataGridViewLastTransaction");
+            Ui.Answer("frmTransactionRowEditor", f =>
+            {
+                shown = ui.Find<ComboBox>(f, "comboBoxAccounts").Text;
+                Edit(f, "Кофе", "12");
+            }, () => ui.Click(view, "tsbAdd"));
+            Assert.Equal("Наличные", shown);
+            Assert.Equal(shown, ui.Table("vTransactions").Rows[0]["AccountName"]);
+        }
+
+        [Fact]
         public void ChosenAccountIsKeptWhenACurrencyIsAddedAndAnotherBaseIsOpened()
         {
             AddCard();

@@ -126,6 +126,7 @@ namespace ExpensesBook.Forms
 			dataGridViewAccounts.AbstractDataView = new expbDataGridView();
 			dataAccounts = new DataExpb();
 			dataAccounts.OnErrorOccured += new DataExpb.ErrorOccured(DataErrorOccured);
+			dataAccounts.OnDataUpdated += new DataExpb.DataUpdated(DataAccountsUpdated);
 			dataAccounts.Open(StringDecoder.Decode("\u007f\u0149\u0264\u0365\u046a\u0571\u066d\u0776\u0872"), StringDecoder.Decode("I\u0164\u0265\u036a\u0471\u056d\u0676\u0772"), settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			linkAccounts = new linkData(dataGridViewAccounts, dataAccounts);
 			linkAccounts.OnErrorOccured += new linkData.ErrorOccured(DataErrorOccured);
@@ -544,6 +545,11 @@ namespace ExpensesBook.Forms
 		}
 		
 		private void DataCurrencyUpdated(object sender, EventArgs e)
+		{
+			dataGridViewLastTransaction.AbstractRowEditor = createTransactionEditor();
+		}
+		
+		private void DataAccountsUpdated(object sender, EventArgs e)
 		{
 			dataGridViewLastTransaction.AbstractRowEditor = createTransactionEditor();
 		}
