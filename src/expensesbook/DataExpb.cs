@@ -66,7 +66,7 @@ namespace expensesbook
         private string m_fixtablename;
         protected String selectQuery;
         private string COMMAND_INSERT;
-        private string COMNAD_UPDATE;
+        private string COMMAND_UPDATE;
         private string COMMAND_DELETE;
         private SQLiteParameter[] m_params;
         private string PK_name;
@@ -441,7 +441,7 @@ namespace expensesbook
                     }
                 }
 
-                COMMAND_INSERT = CommonData.EXPB_INSND_COMMAND + m_fixtablename + CommonData.EXPB_OPEN_BRKT + col_names + CommonData.EXPB_CLOSE_BRKT + CommonData.N_VALUES
+                COMMAND_INSERT = CommonData.EXPB_INSERT_COMMAND + m_fixtablename + CommonData.EXPB_OPEN_BRKT + col_names + CommonData.EXPB_CLOSE_BRKT + CommonData.N_VALUES
                                                                + CommonData.EXPB_OPEN_BRKT + col_values + CommonData.EXPB_CLOSE_BRKT;
                 adapter.InsertCommand = new SQLiteCommand(COMMAND_INSERT, CONN);
 
@@ -455,7 +455,7 @@ namespace expensesbook
 
                 adapter.InsertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
 
-                COMNAD_UPDATE = CommonData.EXPB_UPDATE_COMMAND + m_fixtablename + CommonData.EXPB_SET;
+                COMMAND_UPDATE = CommonData.EXPB_UPDATE_COMMAND + m_fixtablename + CommonData.EXPB_SET;
                 string colup_names = "";
                 foreach (SQLiteParameter par in m_params)
                 {
@@ -471,8 +471,8 @@ namespace expensesbook
                         }
                     }
                 }
-                COMNAD_UPDATE += colup_names + CommonData.EXPB_WHERE + PK_name + "=@" + PK_name;
-                adapter.UpdateCommand = new SQLiteCommand(COMNAD_UPDATE, CONN);
+                COMMAND_UPDATE += colup_names + CommonData.EXPB_WHERE + PK_name + "=@" + PK_name;
+                adapter.UpdateCommand = new SQLiteCommand(COMMAND_UPDATE, CONN);
 
                 foreach (SQLiteParameter par in m_params)
                 {
@@ -548,7 +548,7 @@ namespace expensesbook
         {
             bool m_check = false;
             
-            string replace_query = CommonData.EXPB_SELECT_COUNT_COMMNAD + query + CommonData.EXPB_CLOSE_BRKT;
+            string replace_query = CommonData.EXPB_SELECT_COUNT_COMMAND + query + CommonData.EXPB_CLOSE_BRKT;
             SQLiteCommand m_command = new SQLiteCommand(replace_query, CONN);
 
             long scalar = (long)m_command.ExecuteScalar();

@@ -11,7 +11,7 @@ namespace EXPB.Resources
         // SQL pieces
         public const string EXPB_SELECT_COMMAND = "SELECT * FROM [";
         public const string EXPB_REPLACE_TRUE = "]";
-        public const string EXPB_INSND_COMMAND = "INSERT INTO ";
+        public const string EXPB_INSERT_COMMAND = "INSERT INTO ";
         public const string EXPB_OPEN_BRKT = " (";
         public const string EXPB_CLOSE_BRKT = ")";
         public const string N_VALUES = " VALUES";
@@ -19,7 +19,7 @@ namespace EXPB.Resources
         public const string EXPB_SET = " SET ";
         public const string EXPB_WHERE = " WHERE ";
         public const string EXPB_DELETE_COMMAND = "DELETE FROM ";
-        public const string EXPB_SELECT_COUNT_COMMNAD = "SELECT COUNT(*) FROM (";
+        public const string EXPB_SELECT_COUNT_COMMAND = "SELECT COUNT(*) FROM (";
         public const string EXPB_PRKEY_CHECK = "SELECT name FROM sqlite_master WHERE type='table' AND name='EditableColumns'";
         public const string EXPB_PRKEY_SELECT = "SELECT Editable FROM EditableColumns WHERE (TableName='";
         public const string EXPB_PRKEY_WHERE = "' AND ColumnName='";
