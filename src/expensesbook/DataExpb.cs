@@ -425,7 +425,7 @@ namespace expensesbook
                 {
                     if (par.ParameterName != PK_name)
                     {
-                        if (isPrimaryKey(par.ParameterName))
+                        if (isEditable(par.ParameterName))
                         {
                             if (col_names != "")
                             {
@@ -461,7 +461,7 @@ namespace expensesbook
                 {
                     if (par.ParameterName != PK_name)
                     {
-                        if (isPrimaryKey(par.ParameterName))
+                        if (isEditable(par.ParameterName))
                         {
                             if (colup_names != "")
                             {
@@ -501,15 +501,15 @@ namespace expensesbook
             }
         }
 
-        private bool isPrimaryKey(string param_name)
+        private bool isEditable(string param_name)
         {
             bool res = false;
-            if (m_count(CommonData.EXPB_PRKEY_CHECK))
+            if (m_count(CommonData.EXPB_EDITABLE_CHECK))
             {
                 SQLiteDataReader reader = null;
                 try
                 {
-                    string query = CommonData.EXPB_PRKEY_SELECT + tableName + CommonData.EXPB_PRKEY_WHERE + param_name + "'" + CommonData.EXPB_CLOSE_BRKT;
+                    string query = CommonData.EXPB_EDITABLE_SELECT + tableName + CommonData.EXPB_EDITABLE_WHERE + param_name + "'" + CommonData.EXPB_CLOSE_BRKT;
                     SQLiteCommand cmd = new SQLiteCommand(query, CONN);
                     reader = cmd.ExecuteReader();
                     if (reader.Read())

@@ -20,9 +20,9 @@ namespace EXPB.Resources
         public const string EXPB_WHERE = " WHERE ";
         public const string EXPB_DELETE_COMMAND = "DELETE FROM ";
         public const string EXPB_SELECT_COUNT_COMMAND = "SELECT COUNT(*) FROM (";
-        public const string EXPB_PRKEY_CHECK = "SELECT name FROM sqlite_master WHERE type='table' AND name='EditableColumns'";
-        public const string EXPB_PRKEY_SELECT = "SELECT Editable FROM EditableColumns WHERE (TableName='";
-        public const string EXPB_PRKEY_WHERE = "' AND ColumnName='";
+        public const string EXPB_EDITABLE_CHECK = "SELECT name FROM sqlite_master WHERE type='table' AND name='EditableColumns'";
+        public const string EXPB_EDITABLE_SELECT = "SELECT Editable FROM EditableColumns WHERE (TableName='";
+        public const string EXPB_EDITABLE_WHERE = "' AND ColumnName='";
 
         // message keys of the resource set
         public const string EXPB_DB_OPEN_SUCCESSFUL_TXT = "EXPB_DB_OPEN_SUCCESSFUL_TXT";
