@@ -348,9 +348,9 @@ namespace expensesbook
         /// <summary>
         /// Select the data and make default fill parameters for command
         /// </summary>
-        public virtual void Open(string select_query, string tbl_name)
+        public virtual void Open(string select_query, string fileName)
         {
-            Open(select_query, select_query, tbl_name);
+            Open(select_query, select_query, fileName);
         }
 
         /// <summary>
@@ -364,19 +364,17 @@ namespace expensesbook
         /// <summary>
         /// Open the db file, select the data and make default fill parameters for command
         /// </summary>
-        public virtual void Open(string select_query, string tbl_name, string PK_name)
+        public virtual void Open(string select_query, string tbl_name, string fileName)
         {
             try
             {
-                if (File.Exists(PK_name))
+                if (File.Exists(fileName))
                 {
                     CONN = new SQLiteConnection();
-                    String m_Datasource = PK_name;
                     Crypt m_crypt = new Crypt();
                     string m_Password = m_crypt.DecryptData(encryptedPassword);
-                    String settings = String.Format("Data Source={0};Password={1}", m_Datasource, m_Password);
 
-                    CONN.ConnectionString = settings;
+                    CONN.ConnectionString = String.Format("Data Source={0};Password={1}", fileName, m_Password);
                     CONN.Open();
                     m_messageSend(this, new ExpbMessageEventArgs(CommonData.EXPB_DB_OPEN_SUCCESSFUL_TXT));
                     OpenTable(select_query, tbl_name);
@@ -682,7 +680,7 @@ namespace expensesbook
         /// <summary>
         /// Open the db file and select the data (readonly)
         /// </summary>
-        public override void Open(string select_query, string PK_name)
+        public override void Open(string select_query, string fileName)
         {
             // Режим только для чтения
             try
@@ -690,8 +688,7 @@ namespace expensesbook
                 CONN = new SQLiteConnection();
                 Crypt m_crypt = new Crypt();
                 string m_Password = m_crypt.DecryptData(encryptedPassword);
-                String settings = String.Format("Data Source={0};Password={1}", PK_name, m_Password);
-                CONN.ConnectionString = settings;
+                CONN.ConnectionString = String.Format("Data Source={0};Password={1}", fileName, m_Password);
                 CONN.Open();
                 OnMessageSend(this, new ExpbMessageEventArgs(CommonData.EXPB_DB_OPEN_SUCCESSFUL_TXT));
 
