@@ -119,7 +119,7 @@ namespace ExpensesBook.Tests
             ui.AddRow(view, "Еда");
             ui.AddRow(view, "Транспорт");
             ((ToolStripTextBox)ui.Find<ToolStrip>(view, "tsTop").Items["tstbSearch"]).Text = "Тран";
-            Assert.Equal("Транспорт", view.AbstractDataView.currenRow["Name"]);
+            Assert.Equal("Транспорт", view.AbstractDataView.currentRow["Name"]);
         }
     }
 }

@@ -26,7 +26,7 @@ namespace expensesbook
     public abstract void SetCurrentID(int CurrentRowId);
 
     // получить текущую строку DataRow
-    public abstract DataRow currenRow { get; set; }
+    public abstract DataRow currentRow { get; set; }
     
     // установка фильтра представления данных на значение
     //   ID = currentRowId

@@ -310,15 +310,15 @@ namespace expensesbook
         }
 
         /// <summary>
-        /// Gets or sets the curren row.
+        /// Gets or sets the current row.
         /// </summary>
-        /// <value>The curren row.</value>
-        public override DataRow currenRow
+        /// <value>The current row.</value>
+        public override DataRow currentRow
         {
             get
             {
-                DataRow currenRow = null;
-                return currenRow;
+                DataRow currentRow = null;
+                return currentRow;
             }
 
             set

@@ -368,10 +368,10 @@ namespace expensesbook
         }
 
         /// <summary>
-        /// Gets and sets the curren row.
+        /// Gets and sets the current row.
         /// </summary>
-        /// <value>The curren row.</value>
-        public override DataRow currenRow
+        /// <value>The current row.</value>
+        public override DataRow currentRow
         {
             get
             {

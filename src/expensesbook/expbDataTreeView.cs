@@ -211,7 +211,7 @@ namespace expensesbook
             cCurrentID = (long)e.Node.Tag;
 
             cCurrentNode.BackColor = Color.FromName(cResources.GetString(("LightGray")));
-            cOnCurrentRowChanged(this, new CurrentRowChangedEventArgs(currenRow));
+            cOnCurrentRowChanged(this, new CurrentRowChangedEventArgs(currentRow));
         }
 
         /// <summary>
@@ -441,7 +441,7 @@ namespace expensesbook
             }
         }
 
-        public override DataRow currenRow
+        public override DataRow currentRow
         {
             get
             {
@@ -696,7 +696,7 @@ namespace expensesbook
                     cCurrentNode,
                     (Int64)(sender as ToolStripMenuItem).Tag))
                 {
-                    currenRow[this.ParentField] = (sender as ToolStripMenuItem).Tag;
+                    currentRow[this.ParentField] = (sender as ToolStripMenuItem).Tag;
                     cDataChanged(this, new ExpbMessageEventArgs("Изменена иерархия"));
                 }
                 else

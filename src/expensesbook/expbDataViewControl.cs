@@ -236,7 +236,7 @@ namespace expensesbook
         {
             get
             {
-                return this.expbAbstractDataViewField.currenRow;
+                return this.expbAbstractDataViewField.currentRow;
             }
         }
 
@@ -447,7 +447,7 @@ namespace expensesbook
         {
             this.expbRowEditorField.InitDialog(this.DataViewExpDB.Table, 
                                 expbAbstractDataViewField.dvSet, 
-                                this.expbAbstractDataViewField.currenRow);
+                                this.expbAbstractDataViewField.currentRow);
             this.expbRowEditorField.OnAddOccured -= new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
             this.expbRowEditorField.OnAddOccured += new expbAbstractRowEditor.AddOccured(expbRowEditorField_OnAddOccured);
             this.expbRowEditorField.OnErrorOccured -= new expbAbstractRowEditor.ErrorOccured(expbRowEditorField_OnErrorOccured);
@@ -464,12 +464,12 @@ namespace expensesbook
         {
             try
             {
-                DialogResult rt = MessageBox.Show(res_man.GetString("Message_DeleteRecord").Replace("tablename", this.DataViewExpDB.Table.TableName).Replace("IDvalue", this.expbAbstractDataViewField.currenRow["ID"].ToString()), 
+                DialogResult rt = MessageBox.Show(res_man.GetString("Message_DeleteRecord").Replace("tablename", this.DataViewExpDB.Table.TableName).Replace("IDvalue", this.expbAbstractDataViewField.currentRow["ID"].ToString()), 
                     res_man.GetString("Caption_question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                 if (rt == DialogResult.Yes)
                 {
-                    this.expbAbstractDataViewField.currenRow.Delete();
+                    this.expbAbstractDataViewField.currentRow.Delete();
                     this.OnDataChanged(this, new ExpbMessageEventArgs(""));
                     this.OnDataDeleted(this, new EventArgs());
                     this.expbAbstractDataViewField.ClearCurrentID();
@@ -566,7 +566,7 @@ namespace expensesbook
         private void tsbSelect_Click(object sender, EventArgs e)
         {
             OnRowSelected(this, new SelectedValueEventArgs("", this.expbAbstractDataViewField.FilterCurrentRow,
-                this.expbAbstractDataViewField.currenRow["ID"].ToString()));
+                this.expbAbstractDataViewField.currentRow["ID"].ToString()));
         }
 
         /// <summary>

@@ -166,7 +166,7 @@ namespace expensesbook
 			this.dateTimePickerDate.Name = "dateTimePickerDate";
 			this.dateTimePickerDate.Size = new System.Drawing.Size(319, 29);
 			this.dateTimePickerDate.TabIndex = 5;
-			_fromview.currenRow = null;
+			_fromview.currentRow = null;
 			_fromview.DataSource = null;
 			_fromview.dvExpbData = null;
 			_fromview.dvSet = null;
@@ -183,7 +183,7 @@ namespace expensesbook
 			this.expbDataViewControlCategory.Selectors = ((System.Collections.ArrayList)(resources.GetObject("expbDataViewControlCategory.Selectors")));
 			this.expbDataViewControlCategory.Size = new System.Drawing.Size(280, 190);
 			this.expbDataViewControlCategory.TabIndex = 6;
-			_intoview.currenRow = null;
+			_intoview.currentRow = null;
 			_intoview.DataSource = null;
 			_intoview.dvExpbData = null;
 			_intoview.dvSet = null;

@@ -527,7 +527,7 @@ namespace ExpensesBook.Forms
 		
 		private void ReportFilterChanged(object sender, ExpbFilterEventArgs e)
 		{
-			showReport(treeViewGroup.AbstractDataView.currenRow);
+			showReport(treeViewGroup.AbstractDataView.currentRow);
 		}
 		
 		private void GroupCurrentRowChanged(object sender, CurrentRowChangedEventArgs e)
@@ -943,7 +943,7 @@ namespace ExpensesBook.Forms
 			// 
 			// treeViewAccounts
 			// 
-			expbDataGridView1.currenRow = null;
+			expbDataGridView1.currentRow = null;
 			expbDataGridView1.DataSource = null;
 			expbDataGridView1.dvExpbData = null;
 			expbDataGridView1.dvSet = null;
@@ -960,7 +960,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewLastTransaction
 			// 
-			expbDataGridView2.currenRow = null;
+			expbDataGridView2.currentRow = null;
 			expbDataGridView2.DataSource = null;
 			expbDataGridView2.dvExpbData = null;
 			expbDataGridView2.dvSet = null;
@@ -999,7 +999,7 @@ namespace ExpensesBook.Forms
 			// 
 			// treeViewGroup
 			// 
-			expbDataGridView3.currenRow = null;
+			expbDataGridView3.currentRow = null;
 			expbDataGridView3.DataSource = null;
 			expbDataGridView3.dvExpbData = null;
 			expbDataGridView3.dvSet = null;
@@ -1030,7 +1030,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewReport
 			// 
-			expbDataGridView4.currenRow = null;
+			expbDataGridView4.currentRow = null;
 			expbDataGridView4.DataSource = null;
 			expbDataGridView4.dvExpbData = null;
 			expbDataGridView4.dvSet = null;
@@ -1062,7 +1062,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewReport0
 			// 
-			expbDataGridView5.currenRow = null;
+			expbDataGridView5.currentRow = null;
 			expbDataGridView5.DataSource = null;
 			expbDataGridView5.dvExpbData = null;
 			expbDataGridView5.dvSet = null;
@@ -1086,7 +1086,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewReport1
 			// 
-			expbDataGridView6.currenRow = null;
+			expbDataGridView6.currentRow = null;
 			expbDataGridView6.DataSource = null;
 			expbDataGridView6.dvExpbData = null;
 			expbDataGridView6.dvSet = null;
@@ -1128,7 +1128,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewAccounts
 			// 
-			expbDataGridView7.currenRow = null;
+			expbDataGridView7.currentRow = null;
 			expbDataGridView7.DataSource = null;
 			expbDataGridView7.dvExpbData = null;
 			expbDataGridView7.dvSet = null;
@@ -1153,7 +1153,7 @@ namespace ExpensesBook.Forms
 			// 
 			// treeViewCategory
 			// 
-			expbDataGridView8.currenRow = null;
+			expbDataGridView8.currentRow = null;
 			expbDataGridView8.DataSource = null;
 			expbDataGridView8.dvExpbData = null;
 			expbDataGridView8.dvSet = null;
@@ -1177,7 +1177,7 @@ namespace ExpensesBook.Forms
 			// 
 			// treeViewProject
 			// 
-			expbDataGridView9.currenRow = null;
+			expbDataGridView9.currentRow = null;
 			expbDataGridView9.DataSource = null;
 			expbDataGridView9.dvExpbData = null;
 			expbDataGridView9.dvSet = null;
@@ -1201,7 +1201,7 @@ namespace ExpensesBook.Forms
 			// 
 			// dataGridViewCurrency
 			// 
-			expbDataGridView10.currenRow = null;
+			expbDataGridView10.currentRow = null;
 			expbDataGridView10.DataSource = null;
 			expbDataGridView10.dvExpbData = null;
 			expbDataGridView10.dvSet = null;
