@@ -60,12 +60,12 @@ namespace expensesbook
     }
 
     private expbAbstractSelector FCRefSelectorWin;
-    void FCSlectRowSelected(object sender, SelectedValueEventArgs args)
+    void FCSelectRowSelected(object sender, SelectedValueEventArgs args)
     {
-      FCRefSelectorWin.OnRowSelected -= new expbAbstractSelector.RowSelected(FCSlectRowSelected);
+      FCRefSelectorWin.OnRowSelected -= new expbAbstractSelector.RowSelected(FCSelectRowSelected);
 
       txtBoxAuxData.Text = args.CriteriaValue;
-      FiletrCriteriaChanged();
+      FilterCriteriaChanged();
     }
 
     public string FilterString { get { return FCFilterString; } }
@@ -84,7 +84,7 @@ namespace expensesbook
         if (FCFirstRow)
         {
           cmbCriterion.Visible = false;
-          FiletrCriteriaChanged();
+          FilterCriteriaChanged();
         }
       }
     }
@@ -126,7 +126,7 @@ namespace expensesbook
       return found;
     }
 
-    private void FiletrCriteriaChanged()
+    private void FilterCriteriaChanged()
     {
       string Criteria = cmbNameFilter.Text;
       ColInfo colInfo = (ColInfo)cmbNameFilter.SelectedItem;
@@ -295,7 +295,7 @@ namespace expensesbook
 
     private void cmbNameFilter_SelectIndexChanged(object sender, EventArgs args)
     {
-      FiletrCriteriaChanged();
+      FilterCriteriaChanged();
     }
 
     private void clickAdd(object sender, EventArgs args)
@@ -336,8 +336,8 @@ namespace expensesbook
     {
       if (FCRefSelectorWin != null)
       {
-        FCRefSelectorWin.OnRowSelected -= new expbAbstractSelector.RowSelected(FCSlectRowSelected);
-        FCRefSelectorWin.OnRowSelected += new expbAbstractSelector.RowSelected(FCSlectRowSelected);
+        FCRefSelectorWin.OnRowSelected -= new expbAbstractSelector.RowSelected(FCSelectRowSelected);
+        FCRefSelectorWin.OnRowSelected += new expbAbstractSelector.RowSelected(FCSelectRowSelected);
         FCRefSelectorWin.Select();
       }
     }

@@ -83,17 +83,17 @@ namespace expensesbook
   public class AddNewParamsEventArgs : EventArgs
   {
     // ссылка на строку родителя
-    private long FgirParent;
+    private long FParent;
     
-    public AddNewParamsEventArgs(long girParent)
+    public AddNewParamsEventArgs(long parent)
     {
-      FgirParent = girParent;
+      FParent = parent;
     }
 
     public long Parent
     {
-      get { return FgirParent; }
-      set { FgirParent = value; }
+      get { return FParent; }
+      set { FParent = value; }
     }
   }
 }

@@ -61,7 +61,7 @@ namespace expensesbook
 			return true;
 		}
 
-		private void txtCost_TextChanged(object sender, System.EventArgs e)
+		private void textBoxTotal_TextChanged(object sender, System.EventArgs e)
 		{
 			double d = 0;
 			if (double.TryParse(textBoxTotal.Text, out d))
@@ -207,7 +207,7 @@ namespace expensesbook
 			this.textBoxTotal.Size = new System.Drawing.Size(86, 29);
 			this.textBoxTotal.TabIndex = 3;
 			this.textBoxTotal.Text = "0";
-			this.textBoxTotal.TextChanged += new System.EventHandler(this.txtCost_TextChanged);
+			this.textBoxTotal.TextChanged += new System.EventHandler(this.textBoxTotal_TextChanged);
 			this.comboBoxCurrency.Font = new System.Drawing.Font("Calibri", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
 			this.comboBoxCurrency.FormattingEnabled = true;
 			this.comboBoxCurrency.Location = new System.Drawing.Point(202, 148);
