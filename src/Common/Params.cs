@@ -14,7 +14,7 @@ namespace Common
 		public const string MSChartDownloadLink = "https://www.microsoft.com/download/details.aspx?id=14422";
 		public const string SearchAddress = "https://www.google.com/search?q=";
 
-		public static readonly Color ButtomLinkCellColor = Color.FromArgb(255, 238, 64);
+		public static readonly Color ButtonLinkCellColor = Color.FromArgb(255, 238, 64);
 		public static readonly Color ExpendValueColor = Color.FromArgb(192, 0, 0);
 		public static readonly Color IncomeValueColor = Color.FromArgb(0, 128, 0);
 		public static readonly Font TransactionNameFont = new Font("Microsoft Sans Serif", 9F, FontStyle.Bold);

@@ -192,9 +192,9 @@ namespace ExpensesBook.Forms
 			transactionsGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			transactionsGrid.CellClick += new DataGridViewCellEventHandler(TransactionsCellClick);
 			transactionsGrid.CellPainting += new DataGridViewCellPaintingEventHandler(TransactionsCellPainting);
-			transactionsGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			transactionsGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtonLinkCellColor;
 			transactionsGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.Font = Params.TransactionNameFont;
-			transactionsGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			transactionsGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtonLinkCellColor;
 			transactionsGrid.Columns[StringDecoder.Decode("K\u0145")].Visible = false;
 			transactionsGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 			transactionsGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].Width = 100;
@@ -241,9 +241,9 @@ namespace ExpensesBook.Forms
 			reportGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			reportGrid.CellClick += new DataGridViewCellEventHandler(TransactionsCellClick);
 			reportGrid.CellPainting += new DataGridViewCellPaintingEventHandler(TransactionsCellPainting);
-			reportGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			reportGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.BackColor = Params.ButtonLinkCellColor;
 			reportGrid.Columns[StringDecoder.Decode("O\u016f\u027a\u036b\u0475\u056f\u0675\u0770\u086a\u096d\u0a6f")].DefaultCellStyle.Font = Params.TransactionNameFont;
-			reportGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+			reportGrid.Columns[StringDecoder.Decode("H\u016a\u026c\u036a")].DefaultCellStyle.BackColor = Params.ButtonLinkCellColor;
 			reportGrid.Columns[StringDecoder.Decode("K\u0145")].Visible = false;
 			reportGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 			reportGrid.Columns[StringDecoder.Decode("I\u0163\u0262\u035a\u0440\u0562\u0676\u0764")].Width = 100;
@@ -301,7 +301,7 @@ namespace ExpensesBook.Forms
 		private void paintLinkCell(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			e.Paint(e.CellBounds, DataGridViewPaintParts.All);
-			Brush brush = new SolidBrush(Params.ButtomLinkCellColor);
+			Brush brush = new SolidBrush(Params.ButtonLinkCellColor);
 			DataGridView grid = (DataGridView)sender;
 			int width = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Width - 1;
 			int height = grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Size.Height - 1;
@@ -372,7 +372,7 @@ namespace ExpensesBook.Forms
 				grid.Columns[StringDecoder.Decode("F\u016b\u0276\u036c\u0475")].Width = 50;
 				grid.Columns[StringDecoder.Decode("F\u016b\u0276\u036c\u0475")].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 				grid.CellPainting += new DataGridViewCellPaintingEventHandler(ReportCellPainting);
-				grid.Columns[0].DefaultCellStyle.BackColor = Params.ButtomLinkCellColor;
+				grid.Columns[0].DefaultCellStyle.BackColor = Params.ButtonLinkCellColor;
 				grid.Columns[0].DefaultCellStyle.Font = Params.TransactionNameFont;
 				DataGridViewColumn linkColumn = new DataGridViewImageColumn();
 				linkColumn.Width = 25;
