@@ -19,7 +19,7 @@ namespace ExpensesBook.Forms
     /// </summary>
     internal class MainForm : Form
     {
-		private Settings setings;
+		private Settings baseSettings;
 		private Settings settings;
 		private DataExpb dataAccounts;
 		private linkData linkAccounts;
@@ -134,7 +134,7 @@ namespace ExpensesBook.Forms
 			toolStripBaseComboBox.ComboBox.DataSource = dataAccounts.DataViewExpDB;
 			toolStripBaseComboBox.ComboBox.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
 			toolStripBaseComboBox.ComboBox.ValueMember = StringDecoder.Decode("K\u0145");
-			toolStripBaseComboBox.ComboBox.SelectedValue = setings.GetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"));
+			toolStripBaseComboBox.ComboBox.SelectedValue = baseSettings.GetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"));
 			
 			treeViewCategory.AbstractDataView = new expbDataTreeView();
 			dataCategory = new DataExpb();
@@ -434,7 +434,7 @@ namespace ExpensesBook.Forms
 			editor.ComboBoxCurrency.DataSource = dataCurrency.DataViewExpDB.Table;
 			editor.ComboBoxCurrency.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
 			editor.ComboBoxCurrency.ValueMember = StringDecoder.Decode("K\u0145");
-			editor.ComboBoxCurrency.SelectedValue = setings.GetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"));
+			editor.ComboBoxCurrency.SelectedValue = baseSettings.GetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"));
 			editor.ComboBoxCurrency.SelectedValueChanged += new EventHandler(ComboBoxCurrencySelectedValueChanged);
 			editor.ComboBoxAccounts.DataSource = dataAccounts.DataViewExpDB.Table;
 			editor.ComboBoxAccounts.DisplayMember = StringDecoder.Decode("J\u0162\u026f\u0364");
@@ -452,7 +452,7 @@ namespace ExpensesBook.Forms
 			}
 			dataTransactions.StartFilter = StringDecoder.Decode("K\u016a\u026b\u0368\u0473\u056b\u0670\u0723\u083f\u0921") + toolStripBaseComboBox.ComboBox.SelectedValue.ToString();
 			((ExpbTransactionRowEditor)dataGridViewLastTransaction.AbstractRowEditor).ComboBoxAccounts.SelectedValue = toolStripBaseComboBox.ComboBox.SelectedValue;
-			setings.SetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"), (long)toolStripBaseComboBox.ComboBox.SelectedValue);
+			baseSettings.SetInt64(StringDecoder.Decode("F\u0165\u0266\u036b\u0476\u056c\u0675"), (long)toolStripBaseComboBox.ComboBox.SelectedValue);
 		}
 		
 		private void ReportCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -477,7 +477,7 @@ namespace ExpensesBook.Forms
 		
 		private void MainFormLoad(object sender, EventArgs e)
 		{
-			setings = new Settings(settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
+			baseSettings = new Settings(settings.GetString(StringDecoder.Decode("l\u0166\u0272\u0364\u0446\u0562\u0671\u0764")));
 			init();
 		}
 		
@@ -561,7 +561,7 @@ namespace ExpensesBook.Forms
 		
 		private void ComboBoxCurrencySelectedValueChanged(object sender, EventArgs e)
 		{
-			setings.SetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"), (long)((ComboBox)sender).SelectedValue);
+			baseSettings.SetInt64(StringDecoder.Decode("K\u0172\u0274\u0377\u0461\u056d\u0661\u0778"), (long)((ComboBox)sender).SelectedValue);
 		}
 		
 		private void DataErrorOccured(object sender, ExpbErrorEventArgs e)
@@ -613,7 +613,7 @@ namespace ExpensesBook.Forms
                 settings.SetString("dataBase", frm.SelectedBase);                
 				settings.SetBool("start", false);
 				settings.Save(); 
-				setings = new Settings(settings.GetString("dataBase"));
+				baseSettings = new Settings(settings.GetString("dataBase"));
 				dataAccounts.Close();
 				dataCategory.Close();
 				dataProject.Close();
