@@ -29,58 +29,58 @@ namespace expensesbook
             table.PrimaryKey = PKC;
         }
 
-        public int GetInt(string nmbr)
+        public int GetInt(string name)
         {
-            return (int)GetValue(nmbr, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"));
+            return (int)GetValue(name, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"));
         }
 
-        public Int64 GetInt64(string nmbr)
+        public Int64 GetInt64(string name)
         {
-            return (Int64)GetValue(nmbr, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"));
+            return (Int64)GetValue(name, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"));
         }
-        public double GetDouble(string nmbr)
+        public double GetDouble(string name)
         {
-            return (double)GetValue(nmbr, StringDecoder.Decode("O\u0165\u027c\u036a\u046b\u0563\u0653\u0765\u086f\u0977\u0a64"));
+            return (double)GetValue(name, StringDecoder.Decode("O\u0165\u027c\u036a\u046b\u0563\u0653\u0765\u086f\u0977\u0a64"));
         }
-        public string GetString(string nmbr)
+        public string GetString(string name)
         {
-            return (string)GetValue(nmbr, StringDecoder.Decode("X\u017e\u027b\u0361\u0469\u0561\u0653\u0765\u086f\u0977\u0a64"));
+            return (string)GetValue(name, StringDecoder.Decode("X\u017e\u027b\u0361\u0469\u0561\u0653\u0765\u086f\u0977\u0a64"));
         }
-        public bool GetBool(string nmbr)
+        public bool GetBool(string name)
         {
-            return (bool)GetValue(nmbr, StringDecoder.Decode("K\u0167\u0268\u036a\u0453\u0565\u066f\u0777\u0864"));
+            return (bool)GetValue(name, StringDecoder.Decode("K\u0167\u0268\u036a\u0453\u0565\u066f\u0777\u0864"));
         }
-        public void SetInt(string nmbr, Int64 value)
+        public void SetInt(string name, Int64 value)
         {
-            SetValue(nmbr, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"), value);
+            SetValue(name, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"), value);
         }
-        public void SetInt64(string nmbr, Int64 value)
+        public void SetInt64(string name, Int64 value)
         {
-            SetValue(nmbr, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"), value);
+            SetValue(name, StringDecoder.Decode("A\u0169\u0272\u0353\u0465\u056f\u0677\u0764"), value);
         }
-        public void SetDouble(string nmbr, double value)
+        public void SetDouble(string name, double value)
         {
-            SetValue(nmbr, StringDecoder.Decode("O\u0165\u027c\u036a\u046b\u0563\u0653\u0765\u086f\u0977\u0a64"), value);
+            SetValue(name, StringDecoder.Decode("O\u0165\u027c\u036a\u046b\u0563\u0653\u0765\u086f\u0977\u0a64"), value);
         }
-        public void SetString(string nmbr, string value)
+        public void SetString(string name, string value)
         {
-            SetValue(nmbr, StringDecoder.Decode("X\u017e\u027b\u0361\u0469\u0561\u0653\u0765\u086f\u0977\u0a64"), value);
+            SetValue(name, StringDecoder.Decode("X\u017e\u027b\u0361\u0469\u0561\u0653\u0765\u086f\u0977\u0a64"), value);
         }
-        public void SetBool(string nmbr, bool value)
+        public void SetBool(string name, bool value)
         {
-            SetValue(nmbr, StringDecoder.Decode("K\u0167\u0268\u036a\u0453\u0565\u066f\u0777\u0864"), value);
+            SetValue(name, StringDecoder.Decode("K\u0167\u0268\u036a\u0453\u0565\u066f\u0777\u0864"), value);
         }
-        private void SetValue(string nmbr, string column, object value)
+        private void SetValue(string name, string column, object value)
         {
             DataRow DR;
-            DR = GetDR(nmbr);
+            DR = GetDR(name);
             DR[column] = value;
             Save();
         }
-        private object GetValue(string nmbr, string column)
+        private object GetValue(string name, string column)
         {
             DataRow DR;
-            DR = GetDR(nmbr);
+            DR = GetDR(name);
             return DR[column];
         }
         private DataRow GetDR(string asKey)
