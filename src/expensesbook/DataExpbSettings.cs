@@ -42,9 +42,8 @@ namespace expensesbook
                     }
                 }
             }
-            catch(Exception x)
+            catch(Exception)
             {
-                String trash = x.Message;
                 r = new System.Collections.ArrayList();
             }
             return r;
@@ -56,9 +55,8 @@ namespace expensesbook
             {
                 r = (bool)value;
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                Object trash = x.Message;
             }
             return r;
         }

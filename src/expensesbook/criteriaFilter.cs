@@ -281,7 +281,7 @@ namespace expensesbook
 
     private void ToError(object control)
     {
-      ((Control)control).BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(238)))), ((int)(((byte)(0)))));
+      ((Control)control).BackColor = System.Drawing.Color.FromArgb(255, 255, 238, 0);
       error = true;
 
       FCFilterString = "";

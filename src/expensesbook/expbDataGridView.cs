@@ -379,8 +379,7 @@ namespace expensesbook
                 try
                 {
                     CurrencyManager cur = ((DataGridView)this.panelGrid).BindingContext[((DataGridView)this.panelGrid).DataSource, ((DataGridView)this.panelGrid).DataMember] as CurrencyManager;
-                    DataRowView ddd = (DataRowView)cur.Current;
-                    rCur = ddd.Row;
+                    rCur = ((DataRowView)cur.Current).Row;
                 }
                 catch (Exception e)
                 {

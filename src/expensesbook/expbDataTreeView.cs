@@ -612,17 +612,17 @@ namespace expensesbook
             DataRow drMain = GetDataRowByKeyField(cDataTable, Id);
             TreeNode currentNode = new TreeNode(drMain[ValueField].ToString());
 
-            if ((bool)(cFltSettingsView as DataView)[0]["ParentCanSubAdd"])
+            if ((bool)cFltSettingsView[0]["ParentCanSubAdd"])
             {
                 currentNode.ContextMenuStrip = ctxTreeCatalog;
             }
             else
-                if ((bool)(cFltSettingsView as DataView)[0]["ChildCanAdd"])
+                if ((bool)cFltSettingsView[0]["ChildCanAdd"])
             {
                 currentNode.ContextMenuStrip = ctxTreeCatalog;
             }
             else
-                if ((bool)(cFltSettingsView as DataView)[0]["ParentHasChildren"])
+                if ((bool)cFltSettingsView[0]["ParentHasChildren"])
             {
                 currentNode.ContextMenuStrip = ctxTreeCatalog;
             }
@@ -765,24 +765,24 @@ namespace expensesbook
             if (cFltSettingsView == null)
                 return;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ChildCanAdd"])
+            if (!(bool)cFltSettingsView[0]["ChildCanAdd"])
                 ctsAddOnly.Visible = false;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ParentCanSubAdd"])
+            if (!(bool)cFltSettingsView[0]["ParentCanSubAdd"])
                 ctsAddChild.Visible = false;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ParentCanEdit"])
+            if (!(bool)cFltSettingsView[0]["ParentCanEdit"])
                 ctsEdit.Visible = false;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ParentCanCopy"])
+            if (!(bool)cFltSettingsView[0]["ParentCanCopy"])
                 tsAdd.Visible = false;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ParentCanDelete"])
+            if (!(bool)cFltSettingsView[0]["ParentCanDelete"])
                 ctsDelete.Visible = false;
 
-            if (!(bool)(cFltSettingsView as DataView)[0]["ParentHasChildren"] &&
-                !(bool)(cFltSettingsView as DataView)[0]["ParentCanSubAdd"] &&
-                !(bool)(cFltSettingsView as DataView)[0]["ChildCanAdd"])
+            if (!(bool)cFltSettingsView[0]["ParentHasChildren"] &&
+                !(bool)cFltSettingsView[0]["ParentCanSubAdd"] &&
+                !(bool)cFltSettingsView[0]["ChildCanAdd"])
             {
                 cTreeView.ContextMenuStrip = null;
             }
@@ -819,7 +819,7 @@ namespace expensesbook
 
         private void ctsAdd_Click(object sender, EventArgs e)
         {
-            cAddRequest(this, new AddNewParamsEventArgs((Int64)0));
+            cAddRequest(this, new AddNewParamsEventArgs(0));
         }
 
         #endregion
