@@ -11,15 +11,15 @@ namespace expensesbook
 			FieldControl = new TextBox();
 			((TextBox)FieldControl).BorderStyle=BorderStyle.FixedSingle;
 			FieldControl.Name = "bbNot";
-			((TextBox)FieldControl).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			FieldControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		}
-		public void CreateControl(Type tt)
+		public void CreateControl(Type type)
 		{
-			if (tt==typeof(System.DateTime))
+			if (type==typeof(System.DateTime))
 			{
 				this.FieldControl = new DateTimePicker();
-				((DateTimePicker)FieldControl).Name = "bbNot";
-				((DateTimePicker)FieldControl).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+				FieldControl.Name = "bbNot";
+				FieldControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			}
 		}
 	}
