@@ -9,7 +9,7 @@ namespace expensesbook
     public class ExpbTransactionRowEditor : expbAbstractRowEditor
     {
 
-        frmTransactionRowEditor obj;
+        frmTransactionRowEditor form;
         DataTable dt;
         DataView dv;
         DataRow dr;
@@ -17,42 +17,42 @@ namespace expensesbook
         ResourceManager rs = new ResourceManager("expensesbook.Resource1", typeof(CommonData).Assembly);
         public ExpbTransactionRowEditor()
         {
-            obj = new frmTransactionRowEditor();
-            obj.OnAddOccured += new expbAbstractRowEditor.AddOccured(obj_OnAddOccured);
-            obj.OnErrorOccured += new ErrorOccured(obj_OnErrorOccured);
+            form = new frmTransactionRowEditor();
+            form.OnAddOccured += new expbAbstractRowEditor.AddOccured(form_OnAddOccured);
+            form.OnErrorOccured += new ErrorOccured(form_OnErrorOccured);
             OnAddOccured += new AddOccured(ExpbTransactionRowEditor_OnAddOccured);
             OnErrorOccured += new ErrorOccured(ExpbTransactionRowEditor_OnErrorOccured);
             isInEdit = false;
 
         }
 
-        void obj_OnErrorOccured(object sender, ExpbErrorEventArgs e)
+        void form_OnErrorOccured(object sender, ExpbErrorEventArgs e)
         {
 
             OnErrorOccured(this, e);
 
         }
 
-        void obj_OnAddOccured(object sender, ExpbMessageEventArgs e)
+        void form_OnAddOccured(object sender, ExpbMessageEventArgs e)
         {
 
-            dr["Description"] = obj.textBoxDescription.Text;
+            dr["Description"] = form.textBoxDescription.Text;
             double v = 0;
-            double.TryParse(obj.textBoxTotal.Text, out v);
+            double.TryParse(form.textBoxTotal.Text, out v);
             dr["Total"] = v;
-            dr["ID_Currency"] = obj.comboBoxCurrency.SelectedValue;
-            dr["Add_Date"] = obj.dateTimePickerDate.Value;
-            dr["Account"] = obj.comboBoxAccounts.SelectedValue;
+            dr["ID_Currency"] = form.comboBoxCurrency.SelectedValue;
+            dr["Add_Date"] = form.dateTimePickerDate.Value;
+            dr["Account"] = form.comboBoxAccounts.SelectedValue;
 
             if (!isInEdit)
                 dt.Rows.Add(dr);
 
-            if (obj.expbDataViewControlProject.CurrentRow != null)
-                dr["Project"] = obj.expbDataViewControlProject.CurrentRow["ID"];
+            if (form.expbDataViewControlProject.CurrentRow != null)
+                dr["Project"] = form.expbDataViewControlProject.CurrentRow["ID"];
             else
                 dr["Project"] = 0;
-            if (obj.expbDataViewControlCategory.CurrentRow != null)
-                dr["Category"] = obj.expbDataViewControlCategory.CurrentRow["ID"];
+            if (form.expbDataViewControlCategory.CurrentRow != null)
+                dr["Category"] = form.expbDataViewControlCategory.CurrentRow["ID"];
             else
                 dr["Category"] = 0;
             
@@ -73,12 +73,12 @@ namespace expensesbook
         public override void AddNew()
         {
             isInEdit = false;
-            obj.textBoxDescription.Text = "";
-            obj.textBoxTotal.Text = "1";
-            obj.dateTimePickerDate.Value = DateTime.Now;
-            obj.expbDataViewControlCategory.SetCurrentID(0);
-            obj.expbDataViewControlProject.SetCurrentID(0);
-            obj.ShowDialog();
+            form.textBoxDescription.Text = "";
+            form.textBoxTotal.Text = "1";
+            form.dateTimePickerDate.Value = DateTime.Now;
+            form.expbDataViewControlCategory.SetCurrentID(0);
+            form.expbDataViewControlProject.SetCurrentID(0);
+            form.ShowDialog();
 
              
 
@@ -86,14 +86,14 @@ namespace expensesbook
         public override void Edit()
         {
             isInEdit = true;
-            obj.textBoxDescription.Text = dr["Description"].ToString();
-            obj.textBoxTotal.Text = dr["Total"].ToString() ;
-            obj.comboBoxCurrency.SelectedValue = dr["ID_Currency"];
-            obj.comboBoxAccounts.SelectedValue = dr["Account"];
-            obj.dateTimePickerDate.Value = (DateTime)dr["Add_Date"];
-            obj.expbDataViewControlCategory.SetCurrentID((int)dr["Category"]);
-            obj.expbDataViewControlProject.SetCurrentID((int)dr["Project"]);
-            obj.ShowDialog();
+            form.textBoxDescription.Text = dr["Description"].ToString();
+            form.textBoxTotal.Text = dr["Total"].ToString() ;
+            form.comboBoxCurrency.SelectedValue = dr["ID_Currency"];
+            form.comboBoxAccounts.SelectedValue = dr["Account"];
+            form.dateTimePickerDate.Value = (DateTime)dr["Add_Date"];
+            form.expbDataViewControlCategory.SetCurrentID((int)dr["Category"]);
+            form.expbDataViewControlProject.SetCurrentID((int)dr["Project"]);
+            form.ShowDialog();
             
 
 
@@ -131,28 +131,28 @@ namespace expensesbook
         {
             get
             {
-                return obj.expbDataViewControlCategory;
+                return form.expbDataViewControlCategory;
             }
         }
         public expbDataViewControl expbDataViewControlProject
         {
             get
             {
-                return obj.expbDataViewControlProject;
+                return form.expbDataViewControlProject;
             }
         }
         public ComboBox ComboBoxCurrency
         {
             get
             {
-                return obj.comboBoxCurrency;
+                return form.comboBoxCurrency;
             }
         }
         public ComboBox ComboBoxAccounts
         {
             get
             {
-                return obj.comboBoxAccounts;
+                return form.comboBoxAccounts;
             }
         }
     }
