@@ -17,16 +17,16 @@ namespace ExpensesBook.Forms
             oFrmSelect.OnRowSelected += new DataViewForm.RowSelectedHandler(oFrmSelect_OnRowSelected);
         }
 
-        public void Bind(DataExpb oFrmBrowse, string sCriteriaName)
+        public void Bind(DataExpb oData, string sCriteriaName)
         {
-            oFrmSelect.BindData(oFrmBrowse);
+            oFrmSelect.BindData(oData);
             this.sCriteriaName = sCriteriaName;
             this.sCriteriaFilter = Defines.S_EMPTY_STR;
         }
-        public void Bind(DataExpb oFrmBrowse)
+        public void Bind(DataExpb oData)
         {
-            oFrmSelect.BindData(oFrmBrowse);
-            this.sCriteriaName = oFrmBrowse.TableName;
+            oFrmSelect.BindData(oData);
+            this.sCriteriaName = oData.TableName;
             this.sCriteriaFilter = Defines.S_EMPTY_STR;
         }
         void oFrmSelect_OnRowSelected(object sender, SelectedValueEventArgs e)
